@@ -1,0 +1,200 @@
+namespace Hand.Fendevio.Shohi26
+{
+    partial class PrintHakushiDialog
+    {
+        /// <summary>
+        /// 必要なデザイナー変数です。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 使用されているリソースをすべてクリーンアップします。
+        /// </summary>
+        /// <param name="disposing">マネージ リソースが破棄される場合 true、破棄されない場合は false です。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows フォーム デザイナーで生成されたコード
+
+        /// <summary>
+        /// デザイナー サポートに必要なメソッドです。このメソッドの内容を
+        /// コード エディタで変更しないでください。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            Infragistics.Win.UltraWinTabControl.UltraTab ultraTab1 = new Infragistics.Win.UltraWinTabControl.UltraTab();
+            Infragistics.Win.Appearance appearance4 = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinToolTip.UltraToolTipInfo ultraToolTipInfo1 = new Infragistics.Win.UltraWinToolTip.UltraToolTipInfo("入力のある全ての帳票を選択します", Infragistics.Win.ToolTipImage.Default, "全選択", Infragistics.Win.DefaultableBoolean.True);
+            Infragistics.Win.UltraWinToolTip.UltraToolTipInfo ultraToolTipInfo2 = new Infragistics.Win.UltraWinToolTip.UltraToolTipInfo("ヘルプを表示します", Infragistics.Win.ToolTipImage.Default, "ヘルプ", Infragistics.Win.DefaultableBoolean.True);
+            Infragistics.Win.UltraWinToolTip.UltraToolTipInfo ultraToolTipInfo3 = new Infragistics.Win.UltraWinToolTip.UltraToolTipInfo("入力のある控用の帳票を選択します", Infragistics.Win.ToolTipImage.Default, "控用選択", Infragistics.Win.DefaultableBoolean.True);
+            Infragistics.Win.UltraWinToolTip.UltraToolTipInfo ultraToolTipInfo4 = new Infragistics.Win.UltraWinToolTip.UltraToolTipInfo("入力のある提出用の帳票を選択します", Infragistics.Win.ToolTipImage.Default, "提出用選択", Infragistics.Win.DefaultableBoolean.True);
+            Infragistics.Win.UltraWinToolTip.UltraToolTipInfo ultraToolTipInfo5 = new Infragistics.Win.UltraWinToolTip.UltraToolTipInfo("使用するプリンタを選択してください", Infragistics.Win.ToolTipImage.Default, "使用するプリンタ", Infragistics.Win.DefaultableBoolean.True);
+            Infragistics.Win.UltraWinToolTip.UltraToolTipInfo ultraToolTipInfo6 = new Infragistics.Win.UltraWinToolTip.UltraToolTipInfo("印字位置調整を行います\r\n印刷した時に印字位置がずれてしまう場合にご使" +
+        "用ください", Infragistics.Win.ToolTipImage.Default, "印字位置調整", Infragistics.Win.DefaultableBoolean.True);
+            Infragistics.Win.Appearance appearance5 = new Infragistics.Win.Appearance();
+            this.ultraTabPageControl1 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.injiSetteiOCR1 = new Hand.Fendevio.Shohi26.InjiSetteiOCR();
+            this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
+            this.panel4.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.tabPrintList)).BeginInit();
+            this.tabPrintList.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.checkBoxExceptColor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tabPrint)).BeginInit();
+            this.tabPrint.SuspendLayout();
+            this.tabPagePrint.SuspendLayout();
+            this.panel3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.groupBoxCopies)).BeginInit();
+            this.panelPrinter.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.ultraTabPageControl1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // tabPrintList
+            // 
+            this.tabPrintList.TabPageMargins.ForceSerialization = true;
+            this.tabPrintList.SelectedTabChanged += new Infragistics.Win.UltraWinTabControl.SelectedTabChangedEventHandler(this.tabPrintList_SelectedTabChanged);
+            // 
+            // tabPage2
+            // 
+            this.tabPage2.Location = new System.Drawing.Point(1, 38);
+            // 
+            // tabPage7
+            // 
+            this.tabPage7.Location = new System.Drawing.Point(-10000, -10000);
+            // 
+            // tabPrint
+            // 
+            this.tabPrint.Controls.Add(this.ultraTabPageControl1);
+            this.tabPrint.TabPageMargins.ForceSerialization = true;
+            appearance4.BackColor = System.Drawing.Color.Navy;
+            appearance4.FontData.BoldAsString = "True";
+            appearance4.ForeColor = System.Drawing.Color.White;
+            ultraTab1.ActiveAppearance = appearance4;
+            ultraTab1.TabPage = this.ultraTabPageControl1;
+            ultraTab1.Text = "印字設定";
+            this.tabPrint.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] {
+            ultraTab1});
+            this.tabPrint.Controls.SetChildIndex(this.ultraTabPageControl1, 0);
+            this.tabPrint.Controls.SetChildIndex(this.tabPagePrint, 0);
+            // 
+            // tabPagePrint
+            // 
+            this.tabPagePrint.Location = new System.Drawing.Point(-10000, -10000);
+            // 
+            // buttonPrintOut
+            // 
+            this.buttonPrintOut.Location = new System.Drawing.Point(530, 10);
+            // 
+            // buttonClose
+            // 
+            this.buttonClose.Location = new System.Drawing.Point(645, 10);
+            this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
+            // 
+            // buttonAllSelect
+            // 
+            this.buttonAllSelect.Location = new System.Drawing.Point(415, 10);
+            // 
+            // ultraToolTipManagerBase
+            // 
+            ultraToolTipInfo1.Enabled = Infragistics.Win.DefaultableBoolean.True;
+            ultraToolTipInfo1.ToolTipText = "入力のある全ての帳票を選択します";
+            ultraToolTipInfo1.ToolTipTitle = "全選択";
+            this.ultraToolTipManagerBase.SetUltraToolTip(this.buttonAllSelect, ultraToolTipInfo1);
+            ultraToolTipInfo2.Enabled = Infragistics.Win.DefaultableBoolean.True;
+            ultraToolTipInfo2.ToolTipText = "ヘルプを表示します";
+            ultraToolTipInfo2.ToolTipTitle = "ヘルプ";
+            this.ultraToolTipManagerBase.SetUltraToolTip(this.buttonHelp, ultraToolTipInfo2);
+            this.buttonHelp.Click += new System.EventHandler(this.buttonHelp_Click_1);
+            ultraToolTipInfo3.Enabled = Infragistics.Win.DefaultableBoolean.True;
+            ultraToolTipInfo3.ToolTipText = "入力のある控用の帳票を選択します";
+            ultraToolTipInfo3.ToolTipTitle = "控用選択";
+            this.ultraToolTipManagerBase.SetUltraToolTip(this.buttonHikaeSelect, ultraToolTipInfo3);
+            ultraToolTipInfo4.Enabled = Infragistics.Win.DefaultableBoolean.True;
+            ultraToolTipInfo4.ToolTipText = "入力のある提出用の帳票を選択します";
+            ultraToolTipInfo4.ToolTipTitle = "提出用選択";
+            this.ultraToolTipManagerBase.SetUltraToolTip(this.buttonTeishutsuSelect, ultraToolTipInfo4);
+            ultraToolTipInfo5.Enabled = Infragistics.Win.DefaultableBoolean.True;
+            ultraToolTipInfo5.ToolTipText = "使用するプリンタを選択してください";
+            ultraToolTipInfo5.ToolTipTitle = "使用するプリンタ";
+            this.ultraToolTipManagerBase.SetUltraToolTip(this.comboBoxPrinters, ultraToolTipInfo5);
+            ultraToolTipInfo6.Enabled = Infragistics.Win.DefaultableBoolean.True;
+            ultraToolTipInfo6.ToolTipText = "印字位置調整を行います\r\n印刷した時に印字位置がずれてしまう場合にご使用ください";
+            ultraToolTipInfo6.ToolTipTitle = "印字位置調整";
+            this.ultraToolTipManagerBase.SetUltraToolTip(this.buttonAdjust, ultraToolTipInfo6);
+            // 
+            // ultraTabPageControl1
+            // 
+            this.ultraTabPageControl1.AutoScroll = true;
+            this.ultraTabPageControl1.Controls.Add(this.injiSetteiOCR1);
+            this.ultraTabPageControl1.Controls.Add(this.ultraLabel1);
+            this.ultraTabPageControl1.Location = new System.Drawing.Point(141, 1);
+            this.ultraTabPageControl1.Name = "ultraTabPageControl1";
+            this.ultraTabPageControl1.Size = new System.Drawing.Size(622, 491);
+            // 
+            // injiSetteiOCR1
+            // 
+            this.injiSetteiOCR1.BackColor = System.Drawing.Color.Transparent;
+            this.injiSetteiOCR1.Font = new System.Drawing.Font("メイリオ", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.injiSetteiOCR1.Location = new System.Drawing.Point(3, 43);
+            this.injiSetteiOCR1.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.injiSetteiOCR1.Name = "injiSetteiOCR1";
+            this.injiSetteiOCR1.Padding = new System.Windows.Forms.Padding(10, 5, 10, 5);
+            this.injiSetteiOCR1.Size = new System.Drawing.Size(450, 475);
+            this.injiSetteiOCR1.TabIndex = 4;
+            // 
+            // ultraLabel1
+            // 
+            appearance5.BackColor = System.Drawing.Color.Navy;
+            appearance5.BackColor2 = System.Drawing.Color.White;
+            appearance5.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance5.FontData.BoldAsString = "True";
+            appearance5.ForeColor = System.Drawing.Color.White;
+            appearance5.TextVAlignAsString = "Middle";
+            this.ultraLabel1.Appearance = appearance5;
+            this.ultraLabel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.ultraLabel1.Font = new System.Drawing.Font("メイリオ", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ultraLabel1.Location = new System.Drawing.Point(0, 0);
+            this.ultraLabel1.Margin = new System.Windows.Forms.Padding(4);
+            this.ultraLabel1.Name = "ultraLabel1";
+            this.ultraLabel1.Padding = new System.Drawing.Size(4, 0);
+            this.ultraLabel1.Size = new System.Drawing.Size(605, 40);
+            this.ultraLabel1.TabIndex = 3;
+            this.ultraLabel1.Text = "申告書の印字設定を選択します";
+            this.ultraLabel1.UseAppStyling = false;
+            // 
+            // PrintHakushiDialog
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.ClientSize = new System.Drawing.Size(764, 543);
+            this.Name = "PrintHakushiDialog";
+            this.Load += new System.EventHandler(this.PrintHakushiDialog_Load);
+            this.Shown += new System.EventHandler(this.PrintHakushiDialog_Shown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.PrintHakushiDialog_KeyDown);
+            this.panel4.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.tabPrintList)).EndInit();
+            this.tabPrintList.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.checkBoxExceptColor)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tabPrint)).EndInit();
+            this.tabPrint.ResumeLayout(false);
+            this.tabPagePrint.ResumeLayout(false);
+            this.panel3.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.groupBoxCopies)).EndInit();
+            this.panelPrinter.ResumeLayout(false);
+            this.panel2.ResumeLayout(false);
+            this.ultraTabPageControl1.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl1;
+        private InjiSetteiOCR injiSetteiOCR1;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel1;
+    }
+}

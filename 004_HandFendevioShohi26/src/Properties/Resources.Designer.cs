@@ -1,0 +1,140 @@
+namespace Hand.Fendevio.Shohi26.Properties {
+    /// <summary>
+    ///   ローカライズされた文字列などを検索するための、厳密に型指定されたリソース クラスです。
+    /// </summary>
+    // このクラスは StronglyTypedResourceBuilder クラスが ResGen
+    // または Visual Studio のようなツールを使用して自動生成されました。
+    // メンバーを追加または削除するには、.ResX ファイルを編集して、/str オプションと共に
+    // ResGen を実行し直すか、または VS プロジェクトをビルドし直します。
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Resources {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal Resources() {
+        }
+        
+        /// <summary>
+        ///   このクラスで使用されるキャッシュされた ResourceManager インスタンスを返します。
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if ((resourceMan == null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Hand.Fendevio.Shohi26.Properties.Resources", typeof(Resources).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        /// <summary>
+        ///   厳密に型指定されたこのリソース クラスを使用して、すべての検索リソースの
+        ///   現在のスレッドの CurrentUICulture プロパティをオーバーライドします。
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        /// <summary>
+        ///   System.Drawing.Icon に類似したローカライズされたリソース (アイコン) を検索します。
+        /// </summary>
+        internal static System.Drawing.Icon Denshi {
+            get {
+                object obj = ResourceManager.GetObject("Denshi", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   System.Drawing.Bitmap に類似したローカライズされたリソース (ビットマップ) を検索します。
+        /// </summary>
+        internal static System.Drawing.Bitmap help2 {
+            get {
+                object obj = ResourceManager.GetObject("help2", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   System.Drawing.Bitmap に類似したローカライズされたリソース (ビットマップ) を検索します。
+        /// </summary>
+        internal static System.Drawing.Bitmap help21 {
+            get {
+                object obj = ResourceManager.GetObject("help21", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   System.Drawing.Bitmap に類似したローカライズされたリソース (ビットマップ) を検索します。
+        /// </summary>
+        internal static System.Drawing.Bitmap helpHot {
+            get {
+                object obj = ResourceManager.GetObject("helpHot", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   System.Drawing.Icon に類似したローカライズされたリソース (アイコン) を検索します。
+        /// </summary>
+        internal static System.Drawing.Icon Itiran {
+            get {
+                object obj = ResourceManager.GetObject("Itiran", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   System.Drawing.Icon に類似したローカライズされたリソース (アイコン) を検索します。
+        /// </summary>
+        internal static System.Drawing.Icon Kihon {
+            get {
+                object obj = ResourceManager.GetObject("Kihon", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   System.Drawing.Icon に類似したローカライズされたリソース (アイコン) を検索します。
+        /// </summary>
+        internal static System.Drawing.Icon Nofusho {
+            get {
+                object obj = ResourceManager.GetObject("Nofusho", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   System.Drawing.Icon に類似したローカライズされたリソース (アイコン) を検索します。
+        /// </summary>
+        internal static System.Drawing.Icon Shinkoku {
+            get {
+                object obj = ResourceManager.GetObject("Shinkoku", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   System.Drawing.Icon に類似したローカライズされたリソース (アイコン) を検索します。
+        /// </summary>
+        internal static System.Drawing.Icon Todokede {
+            get {
+                object obj = ResourceManager.GetObject("Todokede", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Windows.Forms;
+using Hand;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Shohi26 {
+	/// <summary>
+	/// Two presence flags, then a yes/no code: 有 gives 1, 無 gives 2, anything else 0.
+	/// </summary>
+	public class CalculateT07000 : ICalculate {
+        public string FormName { get { return "T07000"; } }
+        public void Calculate(DataManager D, EventArgs eventArgs_) {
+			D["T07000_T_1_1_1"].C = (decimal)(D["T07000_T_1_1_2"].C != 0 ? 4 : 0);
+			D["T07000_T_1_1_5"].C = (decimal)(D["T07000_T_1_1_6"].C != 0 ? 4 : 0);
+			switch (D["T07000_T_1_1_12"].S) {
+				case "有":
+				D["T07000_T_1_1_13"].C = 1; break;
+				case "無":
+				D["T07000_T_1_1_13"].C = 2; break;
+				default:
+				D["T07000_T_1_1_13"].C = 0; break;
+			}
+        }
+    }
+}
