@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-
 namespace Hand.Fendevio.FendevioCommon2
 {
     /// <summary>ユーティリティクラス</summary>

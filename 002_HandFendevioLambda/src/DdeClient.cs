@@ -11,7 +11,6 @@
 #endregion
 
 using System;
-using System.Text;
 using System.Runtime.InteropServices;
 
 namespace Hand.Fendevio.Lambda {

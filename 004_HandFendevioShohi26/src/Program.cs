@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using System.Runtime.InteropServices;
-using Hand.Fendevio.Lambda.DenshiMaster;
 
 namespace Hand.Fendevio.Shohi26
 {

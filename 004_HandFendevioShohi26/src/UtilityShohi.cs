@@ -1,9 +1,5 @@
 using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Shared;
-using Hand.Fendevio.DenshiMaster;
 
 namespace Hand.Fendevio.Shohi26
 {

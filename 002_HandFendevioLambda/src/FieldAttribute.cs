@@ -1,0 +1,75 @@
+namespace Hand.Fendevio.Lambda
+{
+    /// <summary>
+    ///   項目の属性。None が既定値です。入力・上書入力の項目には計算値を書き込みません
+    ///   （Input, ForcedInput は同じ値の別名）。ほかの名前は各計算・変換クラスが使う状態で、
+    ///   それぞれ別の値を持ちます。
+    /// </summary>
+    public enum FieldAttribute
+    {
+        None = 0,
+        入力 = 1,
+        Input = 入力,
+        上書入力 = 2,
+        ForcedInput = 上書入力,
+
+        True = 10, False, Ignore, APP, HIDDEN, ADD, Check,
+        Normal = 20, NORMAL, ReadOnly, Protect, NoInput, EnableProxy, Lock, LOCK, Locked, LOCKED_INPUT,
+        Invisible = 40, Visible, Hidden, Disabled, Disable, Hold, Manual, AUTO, Calculated, Calculation,
+        FIXED = 60, ENABLED, NOT_FOUND, Required, DIS_YELLOW, TXT_NUM_AVAIL, ALL,
+        NotSError = 80, NotSChange, NotEntry, NotSEntry, Good,
+        Item_NormalOutput = 90, Item_NormalInput, Item_NotInput, Item_NotNull, Item_Hidden,
+    }
+
+    /// <summary>
+    ///   申告区分。値は X_SHINKOKUKBNkubunCD に格納するコードです（別名は同じコード）。
+    /// </summary>
+    public enum ShinkokuKubunCD
+    {
+        予定 = 1,
+        Kakutei = 1,
+        希望 = 2,
+        Tyuukan = 2,
+        確定 = 3,
+        KakuteiShusei = 3,
+        Kakutei_Syuusei = 3,
+        ShinkokuSyuusei = 3,
+        修正 = 4,
+        Tyuukan_Syuusei = 4,
+        電子通報 = 27,
+        YoteiShinkoku = 27,
+        YoteiSyusei = 28,
+    }
+
+    /// <summary>製品の種類</summary>
+    public enum ProductType
+    {
+        ptHojin,
+        ptUchiwake,
+        ptShotoku,
+        ptSozoku,
+        ptHotei,
+        ptShohi,
+        ptGenka,
+        Shohi26Tihozei,
+    }
+
+    /// <summary>製品共通の定義</summary>
+    public static class LambdaMainProperty
+    {
+        /// <summary>名称（納税者名）の項目名</summary>
+        public const string NameField = "X_NOZEISHANM";
+
+        /// <summary>コードから申告区分へ</summary>
+        public static ShinkokuKubunCD ShinkokuKubun(int code_)
+        {
+            return (ShinkokuKubunCD)code_;
+        }
+
+        /// <summary>申告区分からコードへ</summary>
+        public static int ShinkokuKubunNo(ShinkokuKubunCD kubun_)
+        {
+            return (int)kubun_;
+        }
+    }
+}
