@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 
 namespace Hand.Fendevio.Shohi26
@@ -8,9 +9,25 @@ namespace Hand.Fendevio.Shohi26
     /// </summary>
     public class FormMain : FormMainBase
     {
+        private readonly MenuStrip menuMain = new MenuStrip();
+        private readonly ToolStripMenuItem menuFile = new ToolStripMenuItem("ファイル(&F)");
+        private readonly ToolStripMenuItem menuHelp = new ToolStripMenuItem("ヘルプ(&H)");
+
+        /// <summary>開いている申告データ（開いていなければ null）</summary>
+        public DataManager D { get; private set; }
+
         public FormMain()
         {
             Text = Program.PRODUCTNAME;
+            menuMain.Items.AddRange(new ToolStripItem[] { menuFile, menuHelp });
+            MainMenuStrip = menuMain;
+            Controls.Add(menuMain);
+        }
+
+        /// <summary>新規作成した、または開いた申告データを画面に設定します</summary>
+        private void SetReturn(DataManager d_)
+        {
+            D = d_;
         }
     }
 }
