@@ -36,12 +36,17 @@ namespace Hand.Fendevio.Lambda
         public bool Modified { get; set; }
         public bool IsHenkanMode { get; set; }
         public ProductType Product { get; set; }
+        /// <summary>処理中のメッセージ表示</summary>
+        public DialogProgress2 ProgressDialog2 { get; set; }
+        /// <summary>製品個別のメッセージカタログ</summary>
+        public MessageManager MessageManKobetu { get; set; }
 
         public DataManager()
         {
             T = new DataSet("T");
             OldT = new DataSet("OldT");
             Product = ProductType.ptShohi;
+            ProgressDialog2 = new DialogProgress2();
         }
 
         /// <summary>項目を返します。未登録の名前は空の項目として登録されます。</summary>
