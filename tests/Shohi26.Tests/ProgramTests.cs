@@ -21,6 +21,7 @@ namespace Shohi26.Tests
                 bool ended = second.WaitForExit(30000);
                 if (!ended) second.Kill();
                 Assert.True(ended);
+                Assert.Equal(0, second.ExitCode);
             }
         }
 
