@@ -17,6 +17,8 @@ namespace Hand.Fendevio.Lambda
         public string ZeirishiTel1 = string.Empty;
         public string ZeirishiTel2 = string.Empty;
         public string ZeirishiTel3 = string.Empty;
+        /// <summary>ヘルプ（PDF）のファイル（フォルダを含まなければプログラムと同じフォルダ）</summary>
+        public string HelpFile = "Shohi26Help.pdf";
     }
 
     /// <summary>

@@ -12,6 +12,8 @@ namespace Hand.Fendevio.Shohi26
         private readonly MenuStrip menuMain = new MenuStrip();
         private readonly ToolStripMenuItem menuFile = new ToolStripMenuItem("ファイル(&F)");
         private readonly ToolStripMenuItem menuHelp = new ToolStripMenuItem("ヘルプ(&H)");
+        private readonly ToolStripMenuItem menuHelpManual = new ToolStripMenuItem("マニュアル(&M)");
+        private readonly ToolStripMenuItem menuHelpVersion = new ToolStripMenuItem("バージョン情報(&A)");
 
         /// <summary>開いている申告データ（開いていなければ null）</summary>
         public DataManager D { get; private set; }
@@ -20,8 +22,26 @@ namespace Hand.Fendevio.Shohi26
         {
             Text = Program.PRODUCTNAME;
             menuMain.Items.AddRange(new ToolStripItem[] { menuFile, menuHelp });
+            menuHelp.DropDownItems.AddRange(new ToolStripItem[] { menuHelpManual, menuHelpVersion });
+            menuHelpManual.Click += menuHelpManual_Click;
+            menuHelpVersion.Click += menuHelpVersion_Click;
             MainMenuStrip = menuMain;
             Controls.Add(menuMain);
+        }
+
+        /// <summary>ヘルプ（PDF）をスタート画面のページで開きます</summary>
+        private void menuHelpManual_Click(object sender, EventArgs e)
+        {
+            ShowHelp.ShowPDFHelp(LambdaHelp.HP_SHOHI_START2);
+        }
+
+        /// <summary>バージョン情報を表示します</summary>
+        private void menuHelpVersion_Click(object sender, EventArgs e)
+        {
+            using (FormVersionInfo form = new FormVersionInfo(D))
+            {
+                form.ShowDialog(this);
+            }
         }
 
         /// <summary>新規作成した、または開いた申告データを画面に設定します</summary>

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;
-using Hand.Fendevio.Client;
 using Hand.Fendevio.SchemaCheck;
 #endregion
 
