@@ -1,20 +1,12 @@
 using System;
-using Lambda2;
 using Hand.Fendevio.Lambda;
 using System.Data.OleDb;
-using FendevioCommon2;
-using DenshiMaster2;
-using SchemaCheck;
 using System.Management;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using System.Xml.XPath;
-using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win;
-using Infragistics.Win.UltraWinToolbars;
 using Hand.Fendevio;
-using FendevioShared26;
 
 namespace Hand.Fendevio.Shohi26
 {

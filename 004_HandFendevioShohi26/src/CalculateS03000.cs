@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
-using Hand.FendevioDataScript.SchemaCheck;
-using Hand.Fendevio.Shared;
 
 namespace Hand.Fendevio.Shohi26 {
 	public class CalculateS03000 : ICalculate {

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 
@@ -24,10 +25,36 @@ namespace Hand.Fendevio.Shohi26
             Controls.Add(menuMain);
         }
 
+        /// <summary>開いている申告データの計算部</summary>
+        private CalculateMain calculateMain;
+
         /// <summary>新規作成した、または開いた申告データを画面に設定します</summary>
         private void SetReturn(DataManager d_)
         {
+            if (D != null)
+            {
+                D.DataItemChanged -= calculateMain.OnDataChanged;
+                foreach (DataTable table in D.T.Tables)
+                {
+                    table.ColumnChanged -= calculateMain.OnDataChanged;
+                    table.RowChanged -= calculateMain.OnDataChanged;
+                }
+            }
             D = d_;
+            if (D == null)
+            {
+                return;
+            }
+            // 値が変わると変わった帳票から後を計算し、開いた時は申告全体を計算し直します。
+            calculateMain = new CalculateMain(D);
+            D.getListNameProc = CalculateMain.GetListName;
+            calculateMain.AllExecute(EventArgs.Empty);
+            D.DataItemChanged += calculateMain.OnDataChanged;
+            foreach (DataTable table in D.T.Tables)
+            {
+                table.ColumnChanged += calculateMain.OnDataChanged;
+                table.RowChanged += calculateMain.OnDataChanged;
+            }
         }
     }
 }

@@ -22,6 +22,9 @@ namespace Hand.Fendevio.Shohi26
             // recomputed after the forms that feed them. Removing a repeat leaves later totals
             // stale.
             try {
+                // The lists are static and shared by every instance: each new instance (one per
+                // opened return) rebuilds them rather than adding its steps a second time.
+                calculateOrderKakutei.Clear(); calculateOrderYotei.Clear(); calculateOrderCommon.Clear(); oldPreCalculateOrder.Clear();
                 calculateOrderKakutei.Add(new CalculateK01000());    // 開始時
 
                 calculateOrderKakutei.Add(new CalculateM06000());
