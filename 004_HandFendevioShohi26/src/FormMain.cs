@@ -7,7 +7,7 @@ namespace Hand.Fendevio.Shohi26
     /// <summary>
     ///   メインウィンドウ
     /// </summary>
-    public class FormMain : FormMainBase
+    public partial class FormMain : FormMainBase
     {
         private readonly MenuStrip menuMain = new MenuStrip();
         private readonly ToolStripMenuItem menuFile = new ToolStripMenuItem("ファイル(&F)");
@@ -22,12 +22,14 @@ namespace Hand.Fendevio.Shohi26
             menuMain.Items.AddRange(new ToolStripItem[] { menuFile, menuHelp });
             MainMenuStrip = menuMain;
             Controls.Add(menuMain);
+            FileMenuSetting();
         }
 
         /// <summary>新規作成した、または開いた申告データを画面に設定します</summary>
         private void SetReturn(DataManager d_)
         {
             D = d_;
+            TitleSetting();
         }
     }
 }
