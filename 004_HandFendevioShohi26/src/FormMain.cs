@@ -8,7 +8,7 @@ namespace Hand.Fendevio.Shohi26
     /// <summary>
     ///   メインウィンドウ
     /// </summary>
-    public class FormMain : FormMainBase
+    public partial class FormMain : FormMainBase
     {
         private readonly MenuStrip menuMain = new MenuStrip();
         private readonly ToolStripMenuItem menuFile = new ToolStripMenuItem("ファイル(&F)");
@@ -28,6 +28,7 @@ namespace Hand.Fendevio.Shohi26
             menuHelpVersion.Click += menuHelpVersion_Click;
             MainMenuStrip = menuMain;
             Controls.Add(menuMain);
+            FileMenuSetting();
         }
 
         /// <summary>ヘルプ（PDF）をスタート画面のページで開きます</summary>
@@ -61,6 +62,7 @@ namespace Hand.Fendevio.Shohi26
                 }
             }
             D = d_;
+            TitleSetting();
             if (D == null)
             {
                 return;
