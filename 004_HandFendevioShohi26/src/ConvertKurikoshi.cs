@@ -25,7 +25,7 @@ namespace Hand.Fendevio.Shohi26 {
 				// numeric fields. Example: _2_1_4 = 5 gives "5", with no zero padding. For other
 				// codes the field is written back with its own value.
 				D["X_KAZEIKIKANFROMmm"].SS = ((D["X_SHINKOKUKBNkubunCD"].C == 1) || (D["X_SHINKOKUKBNkubunCD"].C == 3)) ? Convert.ToString(D["K01000_T_2_1_2"].C) : D["X_KAZEIKIKANFROMmm"].S;
-				D["X_KAZEIKIKANFROddm"].SS = ((D["X_SHINKOKUKBNkubunCD"].C == 1) || (D["X_SHINKOKUKBNkubunCD"].C == 3)) ? Convert.ToString(D["K01000_T_2_1_3"].C) : D["X_KAZEIKIKANFROddm"].S;
+				D["X_KAZEIKIKANFROMdd"].SS = ((D["X_SHINKOKUKBNkubunCD"].C == 1) || (D["X_SHINKOKUKBNkubunCD"].C == 3)) ? Convert.ToString(D["K01000_T_2_1_3"].C) : D["X_KAZEIKIKANFROMdd"].S;
 				D["X_KAZEIKIKANTOyy"].SS = ((D["X_SHINKOKUKBNkubunCD"].C == 1) || (D["X_SHINKOKUKBNkubunCD"].C == 3)) ? Convert.ToString(D["K01000_T_2_1_4"].C) : D["X_KAZEIKIKANTOyy"].S;
 				D["X_KAZEIKIKANTOmm"].SS = ((D["X_SHINKOKUKBNkubunCD"].C == 1) || (D["X_SHINKOKUKBNkubunCD"].C == 3)) ? Convert.ToString(D["K01000_T_2_1_5"].C) : D["X_KAZEIKIKANTOmm"].S;
 				D["X_KAZEIKIKANTOdd"].SS = ((D["X_SHINKOKUKBNkubunCD"].C == 1) || (D["X_SHINKOKUKBNkubunCD"].C == 3)) ? Convert.ToString(D["K01000_T_2_1_6"].C) : D["X_KAZEIKIKANTOdd"].S;

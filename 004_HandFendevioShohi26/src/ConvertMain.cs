@@ -151,6 +151,9 @@ namespace Hand.Fendevio.Shohi26
                 {
                     //旧DBデータを移行すると共に新DBデータに変換する
                     MoveToNewDB(D);
+                    ConvertOld.Henkan(D);
+                    ConvertOld.ConvertMenu(D);
+                    D.IsHenkanMode = true;
                 }
 
                 // バージョンが古ければ変換する

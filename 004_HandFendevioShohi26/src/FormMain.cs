@@ -29,6 +29,7 @@ namespace Hand.Fendevio.Shohi26
             MainMenuStrip = menuMain;
             Controls.Add(menuMain);
             FileMenuSetting();
+            ConvertMenuSetting();
         }
 
         /// <summary>ヘルプ（PDF）をスタート画面のページで開きます</summary>

@@ -160,9 +160,15 @@ namespace Shohi26.Tests
             old.Edition = 2014;
             old.Version = "1.2";
             old.T.Tables["H060001"].Rows.Add(old.T.Tables["H060001"].NewRow());
+            ConvertMain.MenuSet(old, false);
+            // 旧形式の値（ラジオボタン）は変換され、課税期間は数字で要ります。
+            foreach (string field in new[] { "FROMyy", "FROMmm", "FROMdd", "TOyy", "TOmm", "TOdd" })
+            {
+                old["X_KAZEIKIKAN" + field].SS = "1";
+            }
             DataTable form = old.OldT.Tables.Add("K01000");
             form.Columns.Add("T_1_1_14", typeof(string));
-            form.Rows.Add("2");
+            form.Rows.Add("Rdo3");
             DataTable heirs = old.OldT.Tables.Add("H060001");
             heirs.Columns.Add("C1", typeof(string));
             heirs.Rows.Add("old row");
