@@ -60,6 +60,7 @@ namespace Hand.Fendevio.Lambda
         {
             AddTool("検索", "検索(&S)", "条件に合うデータだけを表示します");
             AddTool("オプション", "オプション(&P)", "オプションを設定します");
+            AddTool("プレビュー", "一覧プレビュー(&V)", "一覧を印刷プレビューします");
             AddTool("ヘルプ", "ヘルプ(&H)", "ヘルプを表示します");
         }
 
@@ -89,6 +90,9 @@ namespace Hand.Fendevio.Lambda
         {
             ultraToolbarsManager1.Tools["検索"].SharedProps.Visible = SearchFormShow != null;
             ultraToolbarsManager1.Tools["オプション"].SharedProps.Visible = OptionFormShow != null;
+            // 一覧のプレビューは DataListPreview を実装した画面だけに出します
+            ultraToolbarsManager1.Tools["プレビュー"].SharedProps.Visible = GetType().GetMethod("DataListPreview",
+                System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).DeclaringType != typeof(FormDataListBase);
             ShowDataFolder();
             base.OnLoad(e);
         }
@@ -111,14 +115,29 @@ namespace Hand.Fendevio.Lambda
             {
                 OptionFormShow();
             }
+            else if (key_ == "プレビュー")
+            {
+                DataListPreview(userControlDataList1.ToDataSet());
+            }
         }
 
-        /// <summary>検索ダイアログを表示し、OK なら検索条件で一覧を絞り込みます</summary>
+        /// <summary>画面の条件（最初の検索の前に選ばれていた条件）</summary>
+        private FilterItem screenFilter;
+
+        /// <summary>検索ダイアログを表示し、OK なら画面の条件と検索条件の両方に合うデータに一覧を絞り込みます</summary>
         protected void SearchFormShowProc(FormSearchBase f_)
         {
             if (f_.ShowDialog(this) == DialogResult.OK && f_.SearchFilter != null)
             {
-                userControlDataList1.SystemFilter.Select(f_.SearchFilter);
+                if (screenFilter == null)
+                {
+                    screenFilter = userControlDataList1.SystemFilter.SelectedItem;
+                }
+                FilterItem screen = screenFilter;
+                FilterItem search = f_.SearchFilter;
+                FilterItem item = new FilterItem();
+                item.AddCheck += delegate(FendevioData data_) { return screen.IsMatch(data_) && search.IsMatch(data_); };
+                userControlDataList1.SystemFilter.Select(item);
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Windows.Forms;
 
@@ -100,6 +101,31 @@ namespace Hand.Fendevio.Lambda
         public FendevioData[] SelectedDatas
         {
             get { return ToDatas(listView.SelectedItems); }
+        }
+
+        /// <summary>
+        ///   表示している一覧（見出しと行）を１つの表の DataSet にします。列名はファイル名の列が "FileName"、
+        ///   ほかは列の最初の見出し項目名で、列の Caption が見出しです。
+        /// </summary>
+        public DataSet ToDataSet()
+        {
+            DataSet dataSet = new DataSet("DataList");
+            DataTable table = dataSet.Tables.Add("DataList");
+            table.Columns.Add("FileName").Caption = listView.Columns[0].Text;
+            for (int i = 0; i < columnTags.Count; i++)
+            {
+                table.Columns.Add(columnTags[i][0]).Caption = listView.Columns[i + 1].Text;
+            }
+            foreach (ListViewItem item in listView.Items)
+            {
+                DataRow row = table.NewRow();
+                for (int i = 0; i < item.SubItems.Count; i++)
+                {
+                    row[i] = item.SubItems[i].Text;
+                }
+                table.Rows.Add(row);
+            }
+            return dataSet;
         }
 
         private static FendevioData[] ToDatas(System.Collections.IList items_)

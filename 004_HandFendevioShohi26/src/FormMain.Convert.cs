@@ -16,9 +16,9 @@ namespace Hand.Fendevio.Shohi26
                 new ToolStripSeparator(),
                 new ToolStripMenuItem("年度更新(&K)...", null, delegate { MenuProc(KurikoshiReturns); }),
                 new ToolStripMenuItem("予定申告データ作成(&Y)...", null,
-                    delegate { MenuProc(delegate { ConvertReturns(SelectReturns("予定申告データ作成"), ConvertMain.Yotei); }); }),
+                    delegate { MenuProc(delegate { ConvertReturns(SelectReturns(new FormYotei()), ConvertMain.Yotei); }); }),
                 new ToolStripMenuItem("修正申告データ作成(&R)...", null,
-                    delegate { MenuProc(delegate { ConvertReturns(SelectReturns("修正申告データ作成"), ConvertMain.Syusei); }); }) });
+                    delegate { MenuProc(delegate { ConvertReturns(SelectReturns(new FormSyusei()), ConvertMain.Syusei); }); }) });
         }
 
         /// <summary>
@@ -51,7 +51,16 @@ namespace Hand.Fendevio.Shohi26
                 DataListSetting(f.userControlDataList1, true);
                 f.userControlDataList1.MultiSelect = true;
                 f.IsShowOldBanData = true;
-                return f.ShowDialog(this) == DialogResult.OK ? f.SelectedFiles : new string[0];
+                return SelectReturns(f);
+            }
+        }
+
+        /// <summary>一覧の画面（予定申告・修正申告データ作成など）で選んだファイルを返し、画面を破棄します</summary>
+        private string[] SelectReturns(FormOpenBase f_)
+        {
+            using (f_)
+            {
+                return f_.ShowDialog(this) == DialogResult.OK ? f_.SelectedFiles : new string[0];
             }
         }
 

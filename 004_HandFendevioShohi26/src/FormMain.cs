@@ -30,6 +30,7 @@ namespace Hand.Fendevio.Shohi26
             Controls.Add(menuMain);
             FileMenuSetting();
             ConvertMenuSetting();
+            ListsMenuSetting();
         }
 
         /// <summary>ヘルプ（PDF）をスタート画面のページで開きます</summary>

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 
 #region 追加using文
-using Hand.Fendevio.Client;
 using Hand.Fendevio.Lambda;
 using Infragistics.Win.UltraWinToolbars;
 using Hand.Fendevio.SchemaCheck;
