@@ -59,9 +59,9 @@ namespace Hand.Fendevio.Lambda
             panel_HojinKubun = NewPanel(16, 271, "法人・個人", out ultraGroupBoxHojinKubun, checkHojinKubun);
             panel_Date = NewPanel(500, 16, "課税期間（自）", out ultraGroupBoxDate, textDateStartYY, NewLabel("年"), textDateStartMM,
                 NewLabel("月 ～"), textDateEndYY, NewLabel("年"), textDateEndMM, NewLabel("月"));
-            panel_StartDate = NewPanel(500, 101, "年度（から）", out ultraGroupBoxNendoFrom, textNendoFrom);
-            panel_EndDate = NewPanel(500, 186, "年度（まで）", out ultraGroupBoxNendoTo, textNendoTo);
-            panel_LastWriteTime = NewPanel(500, 271, "この日以降に保存したデータ", out ultraGroupBoxLastWrite, dateLastWrite);
+            panel_LastWriteTime = NewPanel(500, 101, "この日以降に保存したデータ", out ultraGroupBoxLastWrite, dateLastWrite);
+            panel_StartDate = NewPanel(500, 186, "年度（から）", out ultraGroupBoxNendoFrom, textNendoFrom);
+            panel_EndDate = NewPanel(500, 271, "年度（まで）", out ultraGroupBoxNendoTo, textNendoTo);
             // この製品の申告データには申告の種類・青白・送信区分の見出し項目が無いので、その条件は出しません
             panel_SinkokuKind = NewPanel(16, 356, "申告の種類", out ultraGroupBoxSinkokuKind);
             panel_Aosiro = NewPanel(16, 441, "青色・白色", out ultraGroupBoxAosiro);

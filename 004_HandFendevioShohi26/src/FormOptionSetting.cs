@@ -13,12 +13,12 @@ namespace Hand.Fendevio.Shohi26
     {
         private readonly TextBox textDataFolder = new TextBox { Width = 330 };
         private readonly CheckBox checkTooltip = new CheckBox { Text = "ツールチップを表示する", AutoSize = true };
-        private readonly TextBox textHojinName = new TextBox(), textKatagaki = new TextBox(), textName = new TextBox(),
+        private readonly TextBox textHojinName = new TextBox { Width = 200 }, textKatagaki = new TextBox { Width = 200 }, textName = new TextBox { Width = 200 },
             textTel1 = new TextBox(), textTel2 = new TextBox(), textTel3 = new TextBox();
 
         public FormOptionSetting()
         {
-            ClientSize = new Size(520, 330);
+            ClientSize = new Size(520, 220);
             KeyPreview = true;
             Setting setting = ConfigManager.GetInstance().Setting;
             textDataFolder.Text = setting.DataFolder;
@@ -41,7 +41,7 @@ namespace Hand.Fendevio.Shohi26
                     }
                 }
             };
-            TableLayoutPanel table = new TableLayoutPanel { Location = new Point(12, 12), Size = new Size(496, 260), ColumnCount = 2 };
+            TableLayoutPanel table = new TableLayoutPanel { Location = new Point(12, 12), AutoSize = true, ColumnCount = 2 };
             AddRow(table, "データフォルダ", textDataFolder, browse);
             AddRow(table, string.Empty, checkTooltip);
             AddRow(table, "税理士法人名", textHojinName);
@@ -51,8 +51,8 @@ namespace Hand.Fendevio.Shohi26
             AddRow(table, "電話番号", textTel1, textTel2, textTel3);
             Controls.Add(table);
 
-            Button ok = new Button { Text = "OK", Location = new Point(332, 290), DialogResult = DialogResult.OK };
-            Button cancel = new Button { Text = "キャンセル", Location = new Point(420, 290), DialogResult = DialogResult.Cancel };
+            Button ok = new Button { Text = "OK", Location = new Point(332, 184), DialogResult = DialogResult.OK };
+            Button cancel = new Button { Text = "キャンセル", Location = new Point(420, 184), DialogResult = DialogResult.Cancel };
             ok.Click += ok_Click;
             Controls.Add(ok);
             Controls.Add(cancel);
@@ -63,7 +63,7 @@ namespace Hand.Fendevio.Shohi26
 
         private static void AddRow(TableLayoutPanel table_, string caption_, params Control[] controls_)
         {
-            FlowLayoutPanel flow = new FlowLayoutPanel { AutoSize = true, Margin = new Padding(0) };
+            FlowLayoutPanel flow = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = new Padding(0) };
             flow.Controls.AddRange(controls_);
             table_.Controls.Add(new Label { Text = caption_, AutoSize = true, Anchor = AnchorStyles.Left });
             table_.Controls.Add(flow);
