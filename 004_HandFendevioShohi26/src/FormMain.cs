@@ -8,7 +8,7 @@ namespace Hand.Fendevio.Shohi26
     /// <summary>
     ///   メインウィンドウ
     /// </summary>
-    public class FormMain : FormMainBase
+    public partial class FormMain : FormMainBase
     {
         private readonly MenuStrip menuMain = new MenuStrip();
         private readonly ToolStripMenuItem menuFile = new ToolStripMenuItem("ファイル(&F)");
@@ -51,6 +51,7 @@ namespace Hand.Fendevio.Shohi26
         /// <summary>新規作成した、または開いた申告データを画面に設定します</summary>
         private void SetReturn(DataManager d_)
         {
+            SheetsClose();
             if (D != null)
             {
                 D.DataItemChanged -= calculateMain.OnDataChanged;
@@ -61,6 +62,7 @@ namespace Hand.Fendevio.Shohi26
                 }
             }
             D = d_;
+            LoadMenuEx(true);
             if (D == null)
             {
                 return;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Shared;
 using Microsoft.VisualBasic;
 
 

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinToolbars;
 
 namespace Hand.Fendevio.Shohi26

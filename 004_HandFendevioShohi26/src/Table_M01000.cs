@@ -3,13 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Lambda.Base;
-using Hand.Fendevio.Lambda.Other;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Shared26.Base;
-using Hand.Fendevio.Shared26.DataAccess;
-using Hand.Fendevio.Shared26.Reports;
-using Hand.Fendevio.Shared26.UserFunctions.Shared;
 using Hand;
 
 namespace Hand.Fendevio.Shohi26 {
