@@ -28,6 +28,8 @@ namespace Hand.Fendevio.Shohi26
             menuHelpVersion.Click += menuHelpVersion_Click;
             MainMenuStrip = menuMain;
             Controls.Add(menuMain);
+            FileMenuSetting();
+            ConvertMenuSetting();
         }
 
         /// <summary>ヘルプ（PDF）をスタート画面のページで開きます</summary>
@@ -62,6 +64,7 @@ namespace Hand.Fendevio.Shohi26
                 }
             }
             D = d_;
+            TitleSetting();
             LoadMenuEx(true);
             if (D == null)
             {

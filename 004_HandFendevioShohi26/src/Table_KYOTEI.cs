@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinToolbars;
 
 namespace Hand.Fendevio.Shohi26
