@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -13,28 +12,16 @@ namespace Shohi26.Tests
 {
     public class SheetsTests
     {
-        /// <summary>A main window with a return whose form menu holds K01000, M01000, S01000 and S02000.</summary>
+        /// <summary>A main window with a new return (the template and its menu) and these values.</summary>
         private static FormMain Open(params object[] fields_)
         {
-            DataManager d = new DataManager();
-            d.T.Tables.Add("H060001");
-            DataTable menu = d.T.Tables.Add("MainMenu");
-            menu.Columns.Add("FormID");
-            menu.Columns.Add("Group");
-            menu.Columns.Add("Caption");
-            menu.Columns.Add("Order", typeof(int));
-            menu.Columns.Add("Visible", typeof(bool));
-            menu.Rows.Add("K01000", "KIHON", "基本情報", 1, true);
-            menu.Rows.Add("M01000", "SINKOKU", "計算表 M01000", 2, true);
-            menu.Rows.Add("S01000", "SINKOKU", "申告書(一般用)", 3, true);
-            menu.Rows.Add("S02000", "SINKOKU", "申告書(簡易課税用)", 4, true);
-            for (int i = 0; i < fields_.Length; i += 2)
-            {
-                d[(string)fields_[i]].S = Convert.ToString(fields_[i + 1]);
-            }
             FormMain form = new FormMain();
             form.Show();
-            typeof(FormMain).GetMethod("SetReturn", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { d });
+            form.NewReturn();
+            for (int i = 0; i < fields_.Length; i += 2)
+            {
+                form.D[(string)fields_[i]].S = Convert.ToString(fields_[i + 1]);
+            }
             return form;
         }
 
@@ -103,6 +90,28 @@ namespace Shohi26.Tests
                 Assert.True(pane.Parent.Visible);
                 Assert.Contains(pane.Items.Cast<ListViewItem>(), i => i.SubItems[1].Text == "所轄税務署");
                 Assert.DoesNotContain(pane.Items.Cast<ListViewItem>(), i => i.SubItems[1].Text == "経理方式");
+            }
+        }
+
+        [Fact]
+        public void ChoicesAndTheFormMenuSurviveSaveAndReopen()
+        {
+            ConfigManager.GetInstance().Setting.DataFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            using (FormMain form = Open())
+            {
+                FormMDIBase k01000 = MenuOpen(form, "K01000_KIHON");
+                Find<laRadioButton>(k01000, "laRadioButton12").PerformClick();  // 届出 無
+                Find<laRadioButton>(k01000, "laRadioButton2").PerformClick();   // 中間
+                Find<laRadioButton>(k01000, "laRadioButton6").PerformClick();   // 簡易
+                form.SaveReturn();
+
+                form.OpenReturn(form.D.FileName);
+                Assert.Empty(form.MdiChildren);
+                Assert.Equal(LambdaMainProperty.ShinkokuKubunNo(ShinkokuKubunCD.Tyuukan), form.D["X_SHINKOKUKBNkubunCD"].I);
+                Assert.Empty(MenuItems(form, "M01000_SINKOKU"));
+                k01000 = MenuOpen(form, "K01000_KIHON");
+                Assert.True(Find<laRadioButton>(k01000, "laRadioButton2").Checked);
+                Assert.True(Find<laRadioButton>(k01000, "laRadioButton6").Checked);
             }
         }
 
