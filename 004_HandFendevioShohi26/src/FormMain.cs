@@ -54,6 +54,7 @@ namespace Hand.Fendevio.Shohi26
         /// <summary>新規作成した、または開いた申告データを画面に設定します</summary>
         private void SetReturn(DataManager d_)
         {
+            SheetsClose();
             if (D != null)
             {
                 D.DataItemChanged -= calculateMain.OnDataChanged;
@@ -65,6 +66,7 @@ namespace Hand.Fendevio.Shohi26
             }
             D = d_;
             TitleSetting();
+            LoadMenuEx(true);
             if (D == null)
             {
                 return;
