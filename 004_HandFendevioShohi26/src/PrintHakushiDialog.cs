@@ -1,18 +1,8 @@
 using System;
 using System.Windows.Forms;
 
-//DataManagerクラスとAccesssクラス等が含まれているので、インポートします
-using DataManager = Hand.Fendevio.Shared.DataManager;
-using H = Hand.Fendevio.HandLib.HandLib;
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.HandLib;
-using DenshiMaster;
 using Hand.Fendevio.Lambda.Print;
-using Hand.Fendevio.Shohi26.Zeimu;
-using Hand.Fendevio.Shohi26.Common;
-using Hand.Fendevio.Table;
-using Hand.Fendevio.Table.Tag;
-using Hand.Fendevio.Zeimu;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win;
 

@@ -7,7 +7,6 @@ using Hand.Fendevio;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.Shohi26;
-using Infragistics.Win.UltraWinGrid;
 
 namespace Hand.Fendevio.Shohi26
 {

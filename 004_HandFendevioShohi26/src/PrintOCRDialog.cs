@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
-using PrintShinkoku;
+using static Hand.Fendevio.Shohi26.PrintShinkoku;
 
 namespace Hand.Fendevio.Shohi26
 {

@@ -82,7 +82,7 @@ namespace Hand.Fendevio.Shohi26
           case "S01000":
           case "S01000_1":
           case "S02000":
-          case "S02000_2":
+          case "S02000_1":
             // Only these four layouts are shifted one unit left; every other id keeps the base
             // margin.
             this.Margin = new PointF( -1 - 0, 0 );
@@ -146,8 +146,7 @@ namespace Hand.Fendevio.Shohi26
             outrec_.IsPrint = IsKubun;
             break;
           case "K01000_T_1_1_11":
-            // The cases here use S02000_1, while the constructor's margin cases use S02000_2; any
-            // other id leaves IsPrint unchanged.
+            // Any other id leaves IsPrint unchanged.
             switch( this.ID )
             {
               case "S01000":
