@@ -21,7 +21,7 @@ namespace Hand.Fendevio.Lambda.Print
         private readonly ToolStripButton buttonZoomIn = new ToolStripButton("拡大(&+)");
         private readonly ToolStripButton buttonZoomOut = new ToolStripButton("縮小(&-)");
         private readonly ToolStripButton buttonClose = new ToolStripButton("閉じる(&X)");
-        private readonly PrintPreviewControl previewControl = new PrintPreviewControl();
+        private readonly HandPreviewControl previewControl = new HandPreviewControl();
         private HandDocument document;
 
         public HandPreviewDialog()
@@ -33,8 +33,6 @@ namespace Hand.Fendevio.Lambda.Print
             Text = "印刷プレビュー";
 
             previewControl.Dock = DockStyle.Fill;
-            previewControl.AutoZoom = true;
-            previewControl.UseAntiAlias = true;
             previewControl.StartPageChanged += delegate { ShowPageNo(); };
 
             toolStrip.GripStyle = ToolStripGripStyle.Hidden;
@@ -79,7 +77,7 @@ namespace Hand.Fendevio.Lambda.Print
         /// <summary>このプレビューで使うプリンタ</summary>
         public PrinterInfo Printer { get; set; }
 
-        public PrintPreviewControl PreviewControl
+        public HandPreviewControl PreviewControl
         {
             get { return previewControl; }
         }
@@ -124,14 +122,13 @@ namespace Hand.Fendevio.Lambda.Print
 
         private void ShowPage(int startPage_)
         {
-            int last = document == null ? 0 : Math.Max(0, document.MaxPageNo - 1);
-            previewControl.StartPage = Math.Max(0, Math.Min(startPage_, last));
+            previewControl.StartPage = startPage_;
             ShowPageNo();
         }
 
         private void ShowPageNo()
         {
-            int max = document == null ? 0 : document.MaxPageNo;
+            int max = previewControl.PageCount;
             labelPage.Text = string.Format("{0} / {1}", Math.Min(CurrentPageNo, Math.Max(max, 1)), max);
             buttonPrev.Enabled = previewControl.StartPage > 0;
             buttonNext.Enabled = CurrentPageNo < max;
@@ -139,7 +136,6 @@ namespace Hand.Fendevio.Lambda.Print
 
         private void Zoom(double factor_)
         {
-            previewControl.AutoZoom = false;
             previewControl.Zoom = Math.Max(0.1, Math.Min(4.0, previewControl.Zoom * factor_));
         }
     }
