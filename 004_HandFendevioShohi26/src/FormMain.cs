@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 
@@ -7,15 +8,13 @@ namespace Hand.Fendevio.Shohi26
     /// <summary>
     ///   メインウィンドウ
     /// </summary>
-    public class FormMain : FormMainBase
+    public partial class FormMain : FormMainBase
     {
         private readonly MenuStrip menuMain = new MenuStrip();
         private readonly ToolStripMenuItem menuFile = new ToolStripMenuItem("ファイル(&F)");
         private readonly ToolStripMenuItem menuHelp = new ToolStripMenuItem("ヘルプ(&H)");
-        private readonly ToolStripMenuItem menuPrint = new ToolStripMenuItem("印刷(&P)");
-        /// <summary>印刷メニューからプレビューできる帳票</summary>
-        private static readonly string[] PREVIEW_IDS = { "S01000", "S01000_1", "S02000", "S02000_1", "S03000", "H01000", "H02000",
-            "H02200", "H04000", "H05000", "H05200", "H06000", "M02000", "M03000", "M04001", "M05001", "M16000", "K01000", "KZDAIR", "DSOUFU" };
+        private readonly ToolStripMenuItem menuHelpManual = new ToolStripMenuItem("マニュアル(&M)");
+        private readonly ToolStripMenuItem menuHelpVersion = new ToolStripMenuItem("バージョン情報(&A)");
 
         /// <summary>開いている申告データ（開いていなければ null）</summary>
         public DataManager D { get; private set; }
@@ -24,40 +23,64 @@ namespace Hand.Fendevio.Shohi26
         {
             Text = Program.PRODUCTNAME;
             menuMain.Items.AddRange(new ToolStripItem[] { menuFile, menuHelp });
+            menuHelp.DropDownItems.AddRange(new ToolStripItem[] { menuHelpManual, menuHelpVersion });
+            menuHelpManual.Click += menuHelpManual_Click;
+            menuHelpVersion.Click += menuHelpVersion_Click;
             MainMenuStrip = menuMain;
-            InitializePrintMenu();
             Controls.Add(menuMain);
+            FileMenuSetting();
+            ConvertMenuSetting();
+            PrintMenuSetting();
         }
 
-        /// <summary>印刷メニュー：開いている申告データの帳票のプレビュー、白紙印刷、OCR印刷</summary>
-        private void InitializePrintMenu()
+        /// <summary>ヘルプ（PDF）をスタート画面のページで開きます</summary>
+        private void menuHelpManual_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem preview = new ToolStripMenuItem("プレビュー(&V)");
-            foreach (string id in PREVIEW_IDS)
-            {
-                preview.DropDownItems.Add(id, null, delegate (object sender_, EventArgs e_)
-                {
-                    new PrintShohi(D).Preview(((ToolStripItem)sender_).Text, -1);
-                });
-            }
-            menuPrint.DropDownItems.Add(preview);
-            menuPrint.DropDownItems.Add("白紙印刷(&H)...", null, delegate { new PrintShohi(D).Hakushi(); });
-            menuPrint.DropDownItems.Add("OCR印刷(&O)...", null, delegate { new PrintShohi(D).OCR(); });
-            // 申告データを開いていない時は使えません
-            menuPrint.DropDownOpening += delegate
-            {
-                foreach (ToolStripItem item in menuPrint.DropDownItems)
-                {
-                    item.Enabled = D != null;
-                }
-            };
-            menuMain.Items.Insert(menuMain.Items.IndexOf(menuHelp), menuPrint);
+            ShowHelp.ShowPDFHelp(LambdaHelp.HP_SHOHI_START2);
         }
+
+        /// <summary>バージョン情報を表示します</summary>
+        private void menuHelpVersion_Click(object sender, EventArgs e)
+        {
+            using (FormVersionInfo form = new FormVersionInfo(D))
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>開いている申告データの計算部</summary>
+        private CalculateMain calculateMain;
 
         /// <summary>新規作成した、または開いた申告データを画面に設定します</summary>
         private void SetReturn(DataManager d_)
         {
+            SheetsClose();
+            if (D != null)
+            {
+                D.DataItemChanged -= calculateMain.OnDataChanged;
+                foreach (DataTable table in D.T.Tables)
+                {
+                    table.ColumnChanged -= calculateMain.OnDataChanged;
+                    table.RowChanged -= calculateMain.OnDataChanged;
+                }
+            }
             D = d_;
+            TitleSetting();
+            LoadMenuEx(true);
+            if (D == null)
+            {
+                return;
+            }
+            // 値が変わると変わった帳票から後を計算し、開いた時は申告全体を計算し直します。
+            calculateMain = new CalculateMain(D);
+            D.getListNameProc = CalculateMain.GetListName;
+            calculateMain.AllExecute(EventArgs.Empty);
+            D.DataItemChanged += calculateMain.OnDataChanged;
+            foreach (DataTable table in D.T.Tables)
+            {
+                table.ColumnChanged += calculateMain.OnDataChanged;
+                table.RowChanged += calculateMain.OnDataChanged;
+            }
         }
     }
 }

@@ -1,7 +1,6 @@
-// Stand-in for Infragistics.Win.Misc (commercial, not served): the label, group box and button of the
+// Stand-in for Infragistics.Win.Misc (commercial, not served): the label and button of the
 // print dialogs, on plain Windows Forms. Only the members the code uses.
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -46,16 +45,6 @@ namespace Infragistics.Win.Misc
                 appearance.PaintBackground(e.Graphics, ClientRectangle);
             }
         }
-    }
-
-    /// <summary>Stand-in: a group box.</summary>
-    public class UltraGroupBox : GroupBox, ISupportInitialize
-    {
-        public bool UseAppStyling { get; set; }
-
-        public void BeginInit() { }
-
-        public void EndInit() { }
     }
 
     /// <summary>Stand-in: a push button (an IButtonControl through Button).</summary>
