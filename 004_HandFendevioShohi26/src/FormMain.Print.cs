@@ -33,7 +33,10 @@ namespace Hand.Fendevio.Shohi26
             menuMain.Items.Insert(menuMain.Items.IndexOf(menuHelp), menuPrint);
         }
 
-        /// <summary>プレビューの帳票：帳票メニュー（MainMenu 表の表示する行を Order の順）の帳票と、申告書の２枚目</summary>
+        /// <summary>
+        ///   プレビューの帳票：帳票メニュー（MainMenu 表の表示する行を Order の順）の帳票をグループごとに並べ、
+        ///   申告書には２枚目を加えます。
+        /// </summary>
         private void PreviewMenuSetting()
         {
             menuPrintPreview.DropDownItems.Clear();
@@ -50,14 +53,26 @@ namespace Hand.Fendevio.Shohi26
                 }
             }
             rows.Sort(delegate(DataRow a_, DataRow b_) { return Convert.ToInt32(a_["Order"]).CompareTo(Convert.ToInt32(b_["Order"])); });
-            foreach (DataRow row in rows)
+            for (int g = 0; g < MENU_GROUPS.GetLength(0); g++)
             {
-                string formID = (string)row["FormID"];
-                string caption = (string)row["Caption"];
-                menuPrintPreview.DropDownItems.Add(caption, null, delegate { new PrintShohi(D).Preview(formID, -1); });
-                if (formID == "S01000" || formID == "S02000")
+                ToolStripMenuItem menuGroup = new ToolStripMenuItem(MENU_GROUPS[g, 1]);
+                foreach (DataRow row in rows)
                 {
-                    menuPrintPreview.DropDownItems.Add(caption + "（２枚目）", null, delegate { new PrintShohi(D).Preview(formID + "_1", -1); });
+                    if ((string)row["Group"] != MENU_GROUPS[g, 0])
+                    {
+                        continue;
+                    }
+                    string formID = (string)row["FormID"];
+                    string caption = (string)row["Caption"];
+                    menuGroup.DropDownItems.Add(caption, null, delegate { new PrintShohi(D).Preview(formID, -1); });
+                    if (formID == "S01000" || formID == "S02000")
+                    {
+                        menuGroup.DropDownItems.Add(caption + "（２枚目）", null, delegate { new PrintShohi(D).Preview(formID + "_1", -1); });
+                    }
+                }
+                if (menuGroup.DropDownItems.Count > 0)
+                {
+                    menuPrintPreview.DropDownItems.Add(menuGroup);
                 }
             }
         }
