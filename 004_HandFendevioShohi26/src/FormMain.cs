@@ -31,6 +31,7 @@ namespace Hand.Fendevio.Shohi26
             FileMenuSetting();
             ConvertMenuSetting();
             ListsMenuSetting();
+            PrintMenuSetting();
         }
 
         /// <summary>ヘルプ（PDF）をスタート画面のページで開きます</summary>

@@ -14,6 +14,8 @@ namespace Infragistics.Win.Misc
 
         public Margins ContentPadding { get; private set; }
 
+        public bool UseAppStyling { get; set; }
+
         public void BeginInit()
         {
             SuspendLayout();
