@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.Shohi26;
 using Xunit;
 
@@ -146,6 +147,32 @@ namespace Shohi26.Tests
                 System.Data.DataTable list = f.userControlDataList1.ToDataSet().Tables[0];
                 Assert.Equal("ステータス", list.Columns[FormStatusEditBase.StatusField].Caption);
                 Assert.Equal(new[] { "確認済", "" }, list.Rows.Cast<System.Data.DataRow>().Select(r_ => (string)r_[FormStatusEditBase.StatusField]));
+            }
+        }
+
+        [Fact]
+        public void ListPreviewPrintsTheRowsTheListShows()
+        {
+            if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count == 0) return;
+            string folder = NewDataFolder();
+            SaveReturn(folder, "a", "甲", "3", "0", "26");
+            SaveReturn(folder, "b", "乙", "1", "0", "26");
+            SaveReturn(folder, "c", "丙", "3", "0", "26");
+
+            using (FormSyusei f = new FormSyusei())
+            {
+                f.Show();
+                string[] printed = null;
+                using (Answer<Hand.Fendevio.Shohi26.PrintPreviewDialog>(p_ =>
+                {
+                    DrawClass list = (DrawClass)p_.Document.DrawClassList[0];
+                    printed = list.DataRows[0].Select(r_ => (string)r_["X_NOZEISHANM"]).ToArray();
+                    p_.Close();
+                }))
+                {
+                    ClickTool(f, "一覧プレビュー(&V)");
+                }
+                Assert.Equal(new[] { "甲", "丙" }, printed);
             }
         }
 
