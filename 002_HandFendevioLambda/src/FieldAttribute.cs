@@ -24,22 +24,24 @@ namespace Hand.Fendevio.Lambda
 
     /// <summary>
     ///   申告区分。値は X_SHINKOKUKBNkubunCD に格納するコードです（別名は同じコード）。
+    ///   予定申告データ・修正申告データの作成元は確定の申告で、YoteiShinkoku（予定申告区分 3）と
+    ///   YoteiSyusei（修正予定 1）、ShinkokuSyuusei（修正する申告 1）はそのコードです。
     /// </summary>
     public enum ShinkokuKubunCD
     {
         予定 = 1,
         Kakutei = 1,
+        ShinkokuSyuusei = 1,
+        YoteiSyusei = 1,
         希望 = 2,
         Tyuukan = 2,
         確定 = 3,
         KakuteiShusei = 3,
         Kakutei_Syuusei = 3,
-        ShinkokuSyuusei = 3,
+        YoteiShinkoku = 3,
         修正 = 4,
         Tyuukan_Syuusei = 4,
         電子通報 = 27,
-        YoteiShinkoku = 27,
-        YoteiSyusei = 28,
     }
 
     /// <summary>製品の種類</summary>

@@ -53,8 +53,8 @@ namespace Hand.Fendevio.Shohi26
                 detail.FilterType = StringFilterType.FullMatch;
                 detail.ITTagName = "X_SHINKOKUKBNkubunCD";
 
-                // A full match on the amended-return kind code limits the list to amended-return
-                // data.
+                // A full match on the final-return kind code limits the list to the returns that
+                // can be amended.
                 detail.CheckString = LambdaMainProperty.ShinkokuKubunNo(ShinkokuKubunCD.ShinkokuSyuusei).ToString();
                 item.FilterDetails.Add(detail);
 

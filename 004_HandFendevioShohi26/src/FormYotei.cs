@@ -59,7 +59,7 @@ namespace Hand.Fendevio.Shohi26
                 detail.Enabled = true;
                 detail.DataType = FilterDataType.StringData;
                 // With the Selected match, CheckString holds both codes joined by "|", in the form
-                // "a|b". Either the interim code or the interim-amended code matches.
+                // "a|b". Either final-return code (final or amended final) matches.
                 detail.FilterType = StringFilterType.Selected;
                 detail.ITTagName = "X_SHINKOKUKBNkubunCD";
                 detail.CheckString = LambdaMainProperty.ShinkokuKubunNo(ShinkokuKubunCD.YoteiShinkoku).ToString() + "|" +

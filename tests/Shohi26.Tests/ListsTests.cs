@@ -69,14 +69,14 @@ namespace Shohi26.Tests
         }
 
         [Fact]
-        public void InterimListKeepsInterimReturnsWithoutThePeriodSpecialFromBan24AndOpensTheChosen()
+        public void InterimListKeepsFinalReturnsWithInterimFilingFromBan24AndOpensTheChosen()
         {
             string folder = NewDataFolder();
-            string a = SaveReturn(folder, "a", "甲", "27", "1", "26");
-            SaveReturn(folder, "b", "乙", "27", "0", "26");   // 課税期間の特例あり（AddCheck）
-            SaveReturn(folder, "c", "丙", "1", "1", "26");    // 予定申告ではない
-            string d = SaveReturn(folder, "d", "丁", "28", "1", "24");
-            SaveReturn(folder, "e", "戊", "27", "1", "23");   // 24 版より前
+            string a = SaveReturn(folder, "a", "甲", "1", "1", "26");
+            SaveReturn(folder, "b", "乙", "1", "0", "26");    // 中間申告の届出なし（AddCheck）
+            SaveReturn(folder, "c", "丙", "27", "1", "26");   // 予定申告データは作成元にならない
+            string d = SaveReturn(folder, "d", "丁", "3", "1", "24");
+            SaveReturn(folder, "e", "戊", "1", "1", "23");    // 24 版より前
 
             using (FormYotei f = new FormYotei())
             {
@@ -94,20 +94,20 @@ namespace Shohi26.Tests
         }
 
         [Fact]
-        public void AmendedListKeepsAmendedFinalReturnsAndTheSearchNarrowsIt()
+        public void AmendedListKeepsFinalReturnsAndTheSearchNarrowsIt()
         {
             string folder = NewDataFolder();
-            SaveReturn(folder, "a", "山田商店", "3", "0", "26");
-            SaveReturn(folder, "b", "山田商店", "1", "0", "26");
-            SaveReturn(folder, "c", "川口商店", "3", "0", "26");
-            SaveReturn(folder, "d", "山田商店", "4", "0", "26");
+            SaveReturn(folder, "a", "山田商店", "1", "0", "26");
+            SaveReturn(folder, "b", "山田商店", "3", "0", "26");
+            SaveReturn(folder, "c", "川口商店", "1", "0", "26");
+            SaveReturn(folder, "d", "山田商店", "2", "0", "26");
 
             using (FormSyusei f = new FormSyusei())
             {
                 f.Show();
                 Assert.Equal(new[] { "山田商店", "川口商店" }, Names(f.userControlDataList1));
 
-                // 検索の条件は画面の条件（修正確定）に加えて掛かります。
+                // 検索の条件は画面の条件（確定）に加えて掛かります。
                 using (Answer<FormSearch>(s_ =>
                 {
                     Field<TextBox>(s_, typeof(FormSearchBase), "textName").Text = "山田";
@@ -155,9 +155,9 @@ namespace Shohi26.Tests
         {
             if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count == 0) return;
             string folder = NewDataFolder();
-            SaveReturn(folder, "a", "甲", "3", "0", "26");
-            SaveReturn(folder, "b", "乙", "1", "0", "26");
-            SaveReturn(folder, "c", "丙", "3", "0", "26");
+            SaveReturn(folder, "a", "甲", "1", "0", "26");
+            SaveReturn(folder, "b", "乙", "3", "0", "26");
+            SaveReturn(folder, "c", "丙", "1", "0", "26");
 
             using (FormSyusei f = new FormSyusei())
             {
