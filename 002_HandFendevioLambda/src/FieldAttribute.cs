@@ -2,7 +2,8 @@ namespace Hand.Fendevio.Lambda
 {
     /// <summary>
     ///   項目の属性。None が既定値です。入力・上書入力の項目には計算値を書き込みません
-    ///   （Input・Hold は入力、ForcedInput は上書入力の別名）。ほかの名前は各計算・変換クラスが使う状態で、
+    ///   （Input・Hold は入力、ForcedInput は上書入力の別名）。変換（年度更新の True、予定申告の APP）が
+    ///   付ける状態は計算（Calculated）する項目の状態です。ほかの名前は各計算・変換クラスが使う状態で、
     ///   それぞれ別の値を持ちます。
     /// </summary>
     public enum FieldAttribute
@@ -14,9 +15,11 @@ namespace Hand.Fendevio.Lambda
         ForcedInput = 上書入力,
         Hold = 入力,
 
-        True = 10, False, Ignore, APP, HIDDEN, ADD, Check,
+        True = 10, False, Ignore, HIDDEN, ADD, Check,
+        APP = True,
+        Calculated = True,
         Normal = 20, NORMAL, ReadOnly, Protect, NoInput, EnableProxy, Lock, LOCK, Locked, LOCKED_INPUT,
-        Invisible = 40, Visible, Hidden, Disabled, Disable, Manual, AUTO, Calculated, Calculation,
+        Invisible = 40, Visible, Hidden, Disabled, Disable, Manual, AUTO, Calculation,
         FIXED = 60, ENABLED, NOT_FOUND, Required, DIS_YELLOW, TXT_NUM_AVAIL, ALL,
         NotSError = 80, NotSChange, NotEntry, NotSEntry, Good,
         Item_NormalOutput = 90, Item_NormalInput, Item_NotInput, Item_NotNull, Item_Hidden,

@@ -101,6 +101,8 @@ namespace Shohi26.Tests
                 Assert.Equal("非", d["K01000_T_1_1_36"].S);
                 // 元の課税期間を前期として残し、課税期間は翌期にします。
                 Assert.Equal(new[] { "25", "4", "1" }, new[] { d["K01000_T_3_1_2"].S, d["K01000_T_3_1_3"].S, d["K01000_T_3_1_4"].S });
+                // 前期の月数は変換が計算の状態にした項目で、予定申告の計算（KYOTEI）が求めます。
+                Assert.Equal(12m, d["K01000_T_3_1_9"].C);
                 Assert.Equal("26", d["X_KAZEIKIKANFROMyy"].S);
                 Assert.Single(d.T.Tables["MainMenu"].Select("FormID = 'KYOTEI'"));
                 Assert.Equal(2, Directory.GetFiles(folder).Length);
