@@ -27,6 +27,8 @@ namespace Hand.Fendevio.Lambda
         public string FileEdition { get; private set; } = string.Empty;
         /// <summary>読み込んだファイルを保存した製品のバージョン</summary>
         public string FileVersion { get; private set; } = string.Empty;
+        /// <summary>新規作成の雛形の表。読み込んだ T はいつもこの表を持ち、ファイルの行はこの表に入ります。</summary>
+        public DataSet TemplateT { get; set; }
         /// <summary>申告データファイル（まだ保存していなければ null）</summary>
         public string FileName { get; private set; }
 
@@ -48,7 +50,7 @@ namespace Hand.Fendevio.Lambda
             try
             {
                 items.Clear();
-                T = new DataSet("T");
+                T = TemplateT == null ? new DataSet("T") : TemplateT.Clone();
                 OldT = new DataSet("OldT");
                 using (XmlReader reader = XmlReader.Create(stream_, new XmlReaderSettings { IgnoreWhitespace = true }))
                 {
@@ -73,12 +75,16 @@ namespace Hand.Fendevio.Lambda
                         }
                         else if (reader.Name == "T" || reader.Name == "OldT")
                         {
-                            DataSet set = reader.Name == "T" ? T : OldT;
+                            DataSet set = reader.Name == "T" ? new DataSet("T") : OldT;
                             using (XmlReader subtree = reader.ReadSubtree())
                             {
                                 set.ReadXml(subtree, XmlReadMode.ReadSchema);
                             }
                             reader.Skip();
+                            if (set != OldT)
+                            {
+                                T.Merge(set);
+                            }
                         }
                         else
                         {

@@ -22,6 +22,9 @@ namespace Hand.Fendevio.Lambda
         /// <summary>前の版のデータも表示するか（標準の条件の版の下限を外します）</summary>
         public bool IsShowOldBanData { get; set; }
 
+        /// <summary>ヘルプツールで開くヘルプのページ（0 なら開きません）</summary>
+        public int HelpPageNo { get; set; }
+
         /// <summary>Open で選んだ申告データファイル</summary>
         public string[] SelectedFiles { get; private set; }
 
@@ -40,6 +43,10 @@ namespace Hand.Fendevio.Lambda
             if (key_ == "Open")
             {
                 OpenProc();
+            }
+            else if (key_ == "ヘルプ" && HelpPageNo > 0)
+            {
+                ShowHelp.ShowPDFHelp(HelpPageNo);
             }
             base.ToolClickProc(key_);
         }

@@ -51,6 +51,7 @@ namespace Hand.Fendevio.Shohi26
                 DataListSetting(f.userControlDataList1, true);
                 f.userControlDataList1.MultiSelect = true;
                 f.IsShowOldBanData = true;
+                f.HelpPageNo = LambdaHelp.HP_SHOHI_KURIKOSHI;
                 return SelectReturns(f);
             }
         }
@@ -87,6 +88,7 @@ namespace Hand.Fendevio.Shohi26
                 {
                     continue;
                 }
+                ConfirmSave();
                 SetReturn(d);
                 SaveReturn();
             }

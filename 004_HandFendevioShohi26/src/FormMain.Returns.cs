@@ -57,7 +57,7 @@ namespace Hand.Fendevio.Shohi26
             list_.SystemFilter.FilterItems[0].FilterDetails[0].IntMin = Utility.VersionStringConvert(Program.NENDO + " - 0.0");
         }
 
-        /// <summary>この製品の申告データ（年度・版・バージョンと個別メッセージ付き）</summary>
+        /// <summary>この製品の申告データ（年度・版・バージョン、個別メッセージと雛形の表付き）</summary>
         private DataManager CreateDataManager()
         {
             DataManager d = new DataManager();
@@ -65,12 +65,16 @@ namespace Hand.Fendevio.Shohi26
             d.Ban = Program.NENDO;
             d.Version = Program.VERSION;
             d.MessageManKobetu = new MessageManager(typeof(FormMain).Assembly.GetManifestResourceStream("Hand.Fendevio.Shohi26.MessageKobetu.xml"));
+            DataManager template = new DataManager();
+            template.Load(typeof(FormMain).Assembly.GetManifestResourceStream(NEWDATA));
+            d.TemplateT = template.T;
             return d;
         }
 
         /// <summary>雛形から新しい申告データを作ります</summary>
         public void NewReturn()
         {
+            ConfirmSave();
             DataManager d = CreateDataManager();
             d.Load(typeof(FormMain).Assembly.GetManifestResourceStream(NEWDATA));
             ConvertMain.MenuSet(d, false);
@@ -80,9 +84,11 @@ namespace Hand.Fendevio.Shohi26
         /// <summary>データフォルダの一覧から選んだ申告データを開きます</summary>
         private void OpenReturn()
         {
+            ConfirmSave();
             using (FormOpenBase f = new FormOpenBase())
             {
                 DataListSetting(f.userControlDataList1, true);
+                f.HelpPageNo = LambdaHelp.HP_SHOHI_OPEN;
                 f.IsShowOldBanData = true;
                 if (f.ShowDialog(this) == DialogResult.OK)
                 {
@@ -124,7 +130,43 @@ namespace Hand.Fendevio.Shohi26
         /// <summary>開いている申告データを閉じます</summary>
         public void CloseReturn()
         {
+            ConfirmSave();
             SetReturn(null);
+        }
+
+        /// <summary>
+        ///   開いている申告データに保存していない変更があれば、保存するか尋ねます。はいなら保存し、
+        ///   いいえなら変更を捨て、キャンセルなら LambdaCancelException で処理をやめます。
+        /// </summary>
+        private void ConfirmSave()
+        {
+            if (D == null || !D.Modified)
+            {
+                return;
+            }
+            string answer = D.MessageManKobetu.MessageShow("SHOHI005", D[LambdaMainProperty.NameField].S);
+            if (answer == "SHOHI005Cancel")
+            {
+                throw new LambdaCancelException(answer);
+            }
+            if (answer == "SHOHI005Yes")
+            {
+                SaveReturn();
+            }
+        }
+
+        /// <summary>メインウィンドウを閉じる前に、変更を保存するか尋ねます</summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            try
+            {
+                ConfirmSave();
+            }
+            catch (LambdaCancelException)
+            {
+                e.Cancel = true;
+            }
+            base.OnFormClosing(e);
         }
 
         /// <summary>タイトルに開いている申告データ（ファイル名と名称）を表示します</summary>

@@ -36,7 +36,7 @@ namespace Shohi26.Tests
         }
 
         /// <summary>表示されたメッセージのボタンを押します</summary>
-        private static Timer AnswerMessage(string button_)
+        internal static Timer AnswerMessage(string button_)
         {
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += delegate

@@ -125,9 +125,7 @@ namespace Shohi26.Tests
             old["KZKIHO_T_1_1_11"].SS = "";
             old["KZDAIR_T_5_3_1"].SS = "";
             old["X_SHINKOKUKBNkubunCD"].SS = "27";
-            DataTable menu = new MainMenuDataSet().Tables["MainMenu"].Clone();
-            menu.Rows.Add("K01000", "KIHON", "基本情報", 1, true);
-            old.T.Tables.Add(menu);
+            old.T.Tables["MainMenu"].Rows.Add("K01000", "KIHON", "基本情報", 1, true);
             old.Save(file);
 
             using (FormMain main = new FormMain())
@@ -151,21 +149,20 @@ namespace Shohi26.Tests
         }
 
         [Fact]
-        public void OpenMovesTheTablesOfAnOldDatabaseFile()
+        public void OpenMovesTheTablesOfAFileThatHoldsOnlyOldTables()
         {
             string folder = NewDataFolder();
             Directory.CreateDirectory(folder);
             string file = Path.Combine(folder, "olddb.xml");
-            DataManager old = TemplateReturn();
-            old.Edition = 2014;
-            old.Version = "1.2";
-            old.T.Tables["H060001"].Rows.Add(old.T.Tables["H060001"].NewRow());
-            ConvertMain.MenuSet(old, false);
-            // 旧形式の値（ラジオボタン）は変換され、課税期間は数字で要ります。
-            foreach (string field in new[] { "FROMyy", "FROMmm", "FROMdd", "TOyy", "TOmm", "TOdd" })
+            DataManager old = new DataManager { Edition = 2014, Version = "1.2" };
+            // 旧形式の値（ラジオボタン、全角の数字）は変換され、課税期間は数字で要ります。
+            DataTable header = old.OldT.Tables.Add("X");
+            foreach (string column in new[] { "KAZEIKIKANFROMyy", "KAZEIKIKANFROMmm", "KAZEIKIKANFROMdd",
+                "KAZEIKIKANTOyy", "KAZEIKIKANTOmm", "KAZEIKIKANTOdd", "NOZEISHATELte11" })
             {
-                old["X_KAZEIKIKAN" + field].SS = "1";
+                header.Columns.Add(column, typeof(string));
             }
+            header.Rows.Add("1", "1", "1", "1", "1", "1", "０３");
             DataTable form = old.OldT.Tables.Add("K01000");
             form.Columns.Add("T_1_1_14", typeof(string));
             form.Rows.Add("Rdo3");
@@ -178,9 +175,54 @@ namespace Shohi26.Tests
             {
                 main.OpenReturn(file);
                 Assert.Equal("2", main.D["K01000_T_1_1_14"].S);
+                Assert.Equal("03", main.D["X_NOZEISHATELte11"].S);
                 Assert.Equal("old row", Assert.Single(main.D.T.Tables["H060001"].Select())["C1"]);
+                Assert.Single(main.D.T.Tables["MainMenu"].Select("FormID = 'K01000'"));
                 Assert.Empty(main.D.OldT.Tables);
                 Assert.True(main.D.Modified);
+                main.SaveReturn();
+                main.OpenReturn(main.D.FileName);
+                Assert.Equal("old row", Assert.Single(main.D.T.Tables["H060001"].Select())["C1"]);
+            }
+        }
+
+        [Fact]
+        public void AChangedReturnAsksBeforeItIsReplacedOrTheWindowCloses()
+        {
+            string folder = NewDataFolder();
+            using (FormMain main = new FormMain())
+            {
+                main.Show();
+                // 変更の無い申告データは尋ねずに閉じます（尋ねればキャンセルで開いたままです）。
+                main.NewReturn();
+                using (ConversionTests.AnswerMessage("Cancel"))
+                {
+                    main.CloseReturn();
+                }
+                Assert.Null(main.D);
+
+                main.NewReturn();
+                main.D["K01000_T_1_1_9"].SC = "山田商店";
+                using (ConversionTests.AnswerMessage("Cancel"))
+                {
+                    main.Close();
+                }
+                Assert.False(main.IsDisposed);
+                Assert.True(main.D.Modified);
+                using (ConversionTests.AnswerMessage("No"))
+                {
+                    main.CloseReturn();
+                }
+                Assert.False(Directory.Exists(folder));
+
+                main.NewReturn();
+                main.D["K01000_T_1_1_9"].SC = "山田商店";
+                using (ConversionTests.AnswerMessage("Yes"))
+                {
+                    main.NewReturn();
+                }
+                Assert.Single(Directory.GetFiles(folder));
+                Assert.Equal("", main.D["K01000_T_1_1_9"].S);
             }
         }
     }
