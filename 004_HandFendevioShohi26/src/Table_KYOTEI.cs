@@ -131,11 +131,9 @@ namespace Hand.Fendevio.Shohi26
             this.row1.Cells.Add(((Cell)(resources.GetObject("row1.Cells29"))));
             this.row1.Cells.Add(((Cell)(resources.GetObject("row1.Cells30"))));
             this.row1.Cells.Add(((Cell)(resources.GetObject("row1.Cells31"))));
-            this.row1.Cells.Add(((Cell)(resources.GetObject("row1.Cells32"))));
             this.row1.Cells.Add(((Cell)(resources.GetObject("row1.Cells33"))));
             this.row1.Cells.Add(((Cell)(resources.GetObject("row1.Cells34"))));
             this.row1.Cells.Add(((Cell)(resources.GetObject("row1.Cells35"))));
-            this.row1.Cells.Add(((Cell)(resources.GetObject("row1.Cells36"))));
             this.row1.Cells.Add(((Cell)(resources.GetObject("row1.Cells37"))));
             this.row1.Cells.Add(((Cell)(resources.GetObject("row1.Cells38"))));
             this.row1.Cells.Add(((Cell)(resources.GetObject("row1.Cells39"))));
@@ -207,6 +205,8 @@ namespace Hand.Fendevio.Shohi26
             this.row1.FixedCells.Add(((FixedCell)(resources.GetObject("row1.FixedCells56"))));
             this.row1.FixedCells.Add(((FixedCell)(resources.GetObject("row1.FixedCells57"))));
             this.row1.FixedCells.Add(((FixedCell)(resources.GetObject("row1.FixedCells58"))));
+            this.row1.FixedCells.Add(((FixedCell)(resources.GetObject("row1.FixedCells59"))));
+            this.row1.FixedCells.Add(((FixedCell)(resources.GetObject("row1.FixedCells60"))));
             this.row1.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.row1.IsAtrCalc = false;
             this.row1.IsMoveControl = true;
