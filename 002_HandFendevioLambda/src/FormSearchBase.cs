@@ -26,11 +26,14 @@ namespace Hand.Fendevio.Lambda
         private readonly TextBox textNumber = new TextBox { Width = 300 }, textName = new TextBox { Width = 300 },
             textNendoFrom = new TextBox(), textNendoTo = new TextBox();
         private readonly DateTimePicker dateLastWrite = new DateTimePicker { ShowCheckBox = true, Checked = false, Format = DateTimePickerFormat.Short, Width = 160 };
-        /// <summary>申告区分（確定・中間・予定）のチェックボックスと、そのコード・修正のコード</summary>
+        /// <summary>
+        ///   申告区分（確定・中間・予定）のチェックボックスと、そのコード・修正のコード。
+        ///   予定は予定申告データ作成が書くコード（電子通報 = 27）で、その修正のコードは無いので修正も同じコードです。
+        /// </summary>
         private readonly CheckBox[] checkKubun = { new CheckBox { Text = "確定", AutoSize = true },
             new CheckBox { Text = "中間", AutoSize = true }, new CheckBox { Text = "予定", AutoSize = true } };
         private readonly ShinkokuKubunCD[,] kubunCodes = { { ShinkokuKubunCD.Kakutei, ShinkokuKubunCD.KakuteiShusei },
-            { ShinkokuKubunCD.Tyuukan, ShinkokuKubunCD.Tyuukan_Syuusei }, { ShinkokuKubunCD.YoteiShinkoku, ShinkokuKubunCD.YoteiSyusei } };
+            { ShinkokuKubunCD.Tyuukan, ShinkokuKubunCD.Tyuukan_Syuusei }, { ShinkokuKubunCD.電子通報, ShinkokuKubunCD.電子通報 } };
         /// <summary>法人・個人（見出し項目 X_HOJINKOJINKUBUN の 0・1）</summary>
         private readonly CheckBox[] checkHojinKubun = { new CheckBox { Text = "法人", AutoSize = true },
             new CheckBox { Text = "個人", AutoSize = true } };

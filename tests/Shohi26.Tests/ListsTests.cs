@@ -94,13 +94,14 @@ namespace Shohi26.Tests
         }
 
         [Fact]
-        public void AmendedListKeepsFinalReturnsAndTheSearchNarrowsIt()
+        public void AmendedListKeepsFinalReturnsAndTheSearchNarrowsTheLists()
         {
             string folder = NewDataFolder();
             SaveReturn(folder, "a", "山田商店", "1", "0", "26");
             SaveReturn(folder, "b", "山田商店", "3", "0", "26");
             SaveReturn(folder, "c", "川口商店", "1", "0", "26");
             SaveReturn(folder, "d", "山田商店", "2", "0", "26");
+            SaveReturn(folder, "e", "山田商店", "27", "0", "26");
 
             using (FormSyusei f = new FormSyusei())
             {
@@ -118,6 +119,21 @@ namespace Shohi26.Tests
                 }
                 Assert.Equal(new[] { "山田商店" }, Names(f.userControlDataList1));
                 Assert.Equal("a.xml", Path.GetFileName(f.userControlDataList1.Datas[0].FileName));
+            }
+
+            // 申告区分「予定」だけで、予定申告データ作成が書くコード 27 のデータだけが残ります。
+            using (FormStatusEdit f = new FormStatusEdit())
+            {
+                f.Show();
+                using (Answer<FormSearch>(s_ =>
+                {
+                    Field<CheckBox[]>(s_, typeof(FormSearchBase), "checkKubun")[2].Checked = true;
+                    ((Button)s_.AcceptButton).PerformClick();
+                }))
+                {
+                    ClickTool(f, "検索(&S)");
+                }
+                Assert.Equal(new[] { "e.xml" }, f.userControlDataList1.Datas.Select(d_ => Path.GetFileName(d_.FileName)));
             }
         }
 
