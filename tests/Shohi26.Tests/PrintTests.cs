@@ -366,6 +366,30 @@ namespace Shohi26.Tests
         }
 
         [Fact]
+        public void ConditionMarksPrintOnlyTheChosenOne()
+        {
+            DataManager d = Return();
+            foreach (string kind in new[] { "0", "1" })
+            {
+                d["K01000_T_1_1_14"].S = kind;
+                PrintClass s01000 = PrintShohi.Load("S01000", d);
+                Recorder seen = new Recorder(s01000.DrawClasses);
+                Render(s01000);
+                Assert.Equal(new[] { kind == "0" ? "確定" : "中間" }, seen.All("1:S01000"));
+            }
+            // T13000 marks 選択 until one of its change items is set, then 変更 (beside the final-return mark).
+            d["K01000_T_1_1_14"].S = "0";
+            foreach (string item in new[] { "", "1" })
+            {
+                d["T13000_T_4_1_7"].S = item;
+                PrintClass t13000 = PrintShohi.Load("T13000", d);
+                Recorder seen = new Recorder(t13000.DrawClasses);
+                Render(t13000);
+                Assert.Equal(new[] { item == "" ? "選択" : "変更", "確定" }, seen.All("1:T13000"));
+            }
+        }
+
+        [Fact]
         public void H06000PrintsFourHeirsAPage()
         {
             DataManager d = Return();

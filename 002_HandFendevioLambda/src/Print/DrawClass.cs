@@ -198,6 +198,11 @@ namespace Hand.Fendevio.Lambda.Print
             {
                 raw = dataManager[field_.Name].S ?? string.Empty;
             }
+            if (field_.Text.Length > 0)
+            {
+                // 印はレイアウトの文字を印刷します
+                raw = field_.Text;
+            }
 
             string text = raw;
             decimal value;

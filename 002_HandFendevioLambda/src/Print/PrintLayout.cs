@@ -22,6 +22,8 @@ namespace Hand.Fendevio.Lambda.Print
         public string Name;
         public string Label;
         public string Condition = string.Empty;
+        /// <summary>印（"確定" や "○" など）。あれば申告データの値の代わりにこの文字を印刷します（印刷するかは条件で決まります）</summary>
+        public string Text = string.Empty;
         public OutFormatClass Format = new OutFormatClass();
         public DataKind Kind = DataKind.Field;
         /// <summary>明細の表の番号と列名、ページの中の行（Kind が Read の時）</summary>
@@ -165,6 +167,7 @@ namespace Hand.Fendevio.Lambda.Print
             f.Table = IntAttribute(e_, "Table", 0);
             f.Label = e_.Name == "Field" && e_.HasAttribute("Label") ? e_.GetAttribute("Label") : name_;
             f.Condition = e_.GetAttribute("Condition");
+            f.Text = e_.GetAttribute("Text");
             f.Zeimu = e_.GetAttribute("Zeimu") == "1";
             string format = e_.GetAttribute("Format");
             f.Format.数値 = format == "N" || format == "D";
