@@ -126,18 +126,19 @@ namespace Shohi26.Tests
             get { return Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF"); }
         }
 
-        /// <summary>Waits for the PDF that cups-pdf writes after since_ and returns its pages' text (ghostscript).</summary>
-        private static string[] WaitForPdf(DateTime since_)
+        /// <summary>Waits for the PDF that cups-pdf writes after since_ (the newest holding mark_, as other sessions print too) and returns its pages' text (ghostscript).</summary>
+        private static string[] WaitForPdf(DateTime since_, string mark_ = "")
         {
             DateTime limit = DateTime.Now.AddSeconds(60);
             while (DateTime.Now < limit)
             {
-                FileInfo pdf = Directory.Exists(PdfFolder)
-                    ? new DirectoryInfo(PdfFolder).GetFiles("*.pdf").Where(f => f.LastWriteTime >= since_.AddSeconds(-1)).OrderBy(f => f.LastWriteTime).LastOrDefault()
-                    : null;
-                if (pdf != null && DateTime.Now - pdf.LastWriteTime > TimeSpan.FromSeconds(2))
+                FileInfo[] pdfs = Directory.Exists(PdfFolder)
+                    ? new DirectoryInfo(PdfFolder).GetFiles("*.pdf").Where(f => f.LastWriteTime >= since_.AddSeconds(-1)).OrderByDescending(f => f.LastWriteTime).ToArray()
+                    : new FileInfo[0];
+                foreach (FileInfo pdf in pdfs.Where(f => DateTime.Now - f.LastWriteTime > TimeSpan.FromSeconds(2)))
                 {
                     string text = Run("gs", "-q -dNOPAUSE -dBATCH -sDEVICE=txtwrite -sOutputFile=- \"" + pdf.FullName + "\"");
+                    if (!text.Contains(mark_)) continue;
                     string pages = Run("gs", "-q -dNODISPLAY -dNOSAFER -c \"(" + pdf.FullName + ") (r) file runpdfbegin pdfpagecount = quit\"");
                     return new string[] { pages.Trim(), text };
                 }
@@ -323,6 +324,28 @@ namespace Shohi26.Tests
             Assert.Equal("1", pdf[0]);
             Assert.Contains("441,000", pdf[1]);
             Assert.Contains("12345678", pdf[1]);
+        }
+
+        [Fact]
+        public void OcrExclusionHoldsAfterThePrintSettings()
+        {
+            if (!HasPrinter) return;
+            DataManager d = Return();
+            d["K01000_T_1_1_11"].S = "YAMADASHOTEN";
+            d["X_KEIRISEKININSHA"].S = "Keiri Hanako";
+            DateTime start = DateTime.Now;
+            Drive(() => new PrintShohi(d).OCR(), form =>
+            {
+                Field<RadioButton>(form, "radioButtonExcept").Checked = true;
+                Field<Button>(form, "buttonPrintOut").PerformClick();
+                return true;
+            });
+
+            // The print settings' hook turns on the reading, the name and the accountant; the exclusion still leaves out the first two.
+            string text = WaitForPdf(start, "Keiri Hanako")[1];
+            Assert.Contains("441,000", text);
+            Assert.DoesNotContain("YAMADASHOTEN", text);
+            Assert.DoesNotContain("Yamada Taro", text);
         }
 
         [Fact]

@@ -236,7 +236,8 @@ namespace Hand.Fendevio.Lambda.Print
             {
                 judge(ref outrec, dataManager, recno);
             }
-            if (outrec.IsPrint)
+            // 税務署印字項目を除く時は、個別の印刷条件の後でも印刷しません
+            if (outrec.IsPrint && !(IsZeimu && field_.Zeimu))
             {
                 float lineHeight = outrec.Range.Height / outrec.Text.Length;
                 for (int i = 0; i < outrec.Text.Length; i++)
