@@ -259,6 +259,23 @@ namespace Shohi26.Tests
         }
 
         [Fact]
+        public void S01000SecondPageFollowsThePrintSettings()
+        {
+            DataManager d = Return();
+            PrintClass page = PrintShohi.Load("S01000_1", d);
+            Recorder seen = new Recorder(page.DrawClasses);
+            Render(page);
+            Assert.Equal("Yamada Taro", seen["1:K01000_T_1_1_12"]);
+
+            // 代表者氏名 turned off in the print settings (the flag the setting above writes).
+            d["S01000_T_7_1_1"].S = "1";
+            seen.Printed.Clear();
+            Render(page);
+            Assert.Null(seen["1:K01000_T_1_1_12"]);
+            Assert.Equal("Yamada Shoten", seen["1:X_NOZEISHANM"]);
+        }
+
+        [Fact]
         public void DataListPreviewShowsItsRows()
         {
             if (!HasPrinter) return;
