@@ -385,6 +385,15 @@ namespace Shohi26.Tests
             Assert.Null(seen["1:S01000_T_1_1_3"]);
             // The taxable base is printed in thousands with the trailing comma.
             Assert.Equal("10,000,", seen["1:S01000_T_1_1_1"]);
+
+            // M04001's second page prints the subtotal row 5 the calculation fills, and the zero B beside it.
+            d["M04001_T_4_2_1"].S = "1000";
+            new CalculateM04001().Calculate(d, EventArgs.Empty);
+            PrintClass m04001 = PrintShohi.Load("M04001", d);
+            seen = new Recorder(m04001.DrawClasses);
+            Render(m04001);
+            Assert.Equal("1,000", seen["1:M04001_T_4_2_5"]);
+            Assert.Equal("0", seen["1:M04001_T_4_3_5"]);
         }
 
         [Fact]
