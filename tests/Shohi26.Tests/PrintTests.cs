@@ -126,18 +126,19 @@ namespace Shohi26.Tests
             get { return Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF"); }
         }
 
-        /// <summary>Waits for the PDF that cups-pdf writes after since_ and returns its pages' text (ghostscript).</summary>
-        private static string[] WaitForPdf(DateTime since_)
+        /// <summary>Waits for the PDF that cups-pdf writes after since_ (the newest holding mark_, as other sessions print too) and returns its pages' text (ghostscript).</summary>
+        private static string[] WaitForPdf(DateTime since_, string mark_ = "")
         {
             DateTime limit = DateTime.Now.AddSeconds(60);
             while (DateTime.Now < limit)
             {
-                FileInfo pdf = Directory.Exists(PdfFolder)
-                    ? new DirectoryInfo(PdfFolder).GetFiles("*.pdf").Where(f => f.LastWriteTime >= since_.AddSeconds(-1)).OrderBy(f => f.LastWriteTime).LastOrDefault()
-                    : null;
-                if (pdf != null && DateTime.Now - pdf.LastWriteTime > TimeSpan.FromSeconds(2))
+                FileInfo[] pdfs = Directory.Exists(PdfFolder)
+                    ? new DirectoryInfo(PdfFolder).GetFiles("*.pdf").Where(f => f.LastWriteTime >= since_.AddSeconds(-1)).OrderByDescending(f => f.LastWriteTime).ToArray()
+                    : new FileInfo[0];
+                foreach (FileInfo pdf in pdfs.Where(f => DateTime.Now - f.LastWriteTime > TimeSpan.FromSeconds(2)))
                 {
                     string text = Run("gs", "-q -dNOPAUSE -dBATCH -sDEVICE=txtwrite -sOutputFile=- \"" + pdf.FullName + "\"");
+                    if (!text.Contains(mark_)) continue;
                     string pages = Run("gs", "-q -dNODISPLAY -dNOSAFER -c \"(" + pdf.FullName + ") (r) file runpdfbegin pdfpagecount = quit\"");
                     return new string[] { pages.Trim(), text };
                 }
@@ -258,6 +259,23 @@ namespace Shohi26.Tests
         }
 
         [Fact]
+        public void S01000SecondPageFollowsThePrintSettings()
+        {
+            DataManager d = Return();
+            PrintClass page = PrintShohi.Load("S01000_1", d);
+            Recorder seen = new Recorder(page.DrawClasses);
+            Render(page);
+            Assert.Equal("Yamada Taro", seen["1:K01000_T_1_1_12"]);
+
+            // 代表者氏名 turned off in the print settings (the flag the setting above writes).
+            d["S01000_T_7_1_1"].S = "1";
+            seen.Printed.Clear();
+            Render(page);
+            Assert.Null(seen["1:K01000_T_1_1_12"]);
+            Assert.Equal("Yamada Shoten", seen["1:X_NOZEISHANM"]);
+        }
+
+        [Fact]
         public void DataListPreviewShowsItsRows()
         {
             if (!HasPrinter) return;
@@ -326,6 +344,28 @@ namespace Shohi26.Tests
         }
 
         [Fact]
+        public void OcrExclusionHoldsAfterThePrintSettings()
+        {
+            if (!HasPrinter) return;
+            DataManager d = Return();
+            d["K01000_T_1_1_11"].S = "YAMADASHOTEN";
+            d["X_KEIRISEKININSHA"].S = "Keiri Hanako";
+            DateTime start = DateTime.Now;
+            Drive(() => new PrintShohi(d).OCR(), form =>
+            {
+                Field<RadioButton>(form, "radioButtonExcept").Checked = true;
+                Field<Button>(form, "buttonPrintOut").PerformClick();
+                return true;
+            });
+
+            // The print settings' hook turns on the reading, the name and the accountant; the exclusion still leaves out the first two.
+            string text = WaitForPdf(start, "Keiri Hanako")[1];
+            Assert.Contains("441,000", text);
+            Assert.DoesNotContain("YAMADASHOTEN", text);
+            Assert.DoesNotContain("Yamada Taro", text);
+        }
+
+        [Fact]
         public void ZeroPrintsOnlyWhereTheFormAsksForIt()
         {
             DataManager d = Return();
@@ -345,6 +385,15 @@ namespace Shohi26.Tests
             Assert.Null(seen["1:S01000_T_1_1_3"]);
             // The taxable base is printed in thousands with the trailing comma.
             Assert.Equal("10,000,", seen["1:S01000_T_1_1_1"]);
+
+            // M04001's second page prints the subtotal row 5 the calculation fills, and the zero B beside it.
+            d["M04001_T_4_2_1"].S = "1000";
+            new CalculateM04001().Calculate(d, EventArgs.Empty);
+            PrintClass m04001 = PrintShohi.Load("M04001", d);
+            seen = new Recorder(m04001.DrawClasses);
+            Render(m04001);
+            Assert.Equal("1,000", seen["1:M04001_T_4_2_5"]);
+            Assert.Equal("0", seen["1:M04001_T_4_3_5"]);
         }
 
         [Fact]
