@@ -75,13 +75,14 @@ namespace Hand.Fendevio.Lambda
                         }
                         else if (reader.Name == "T" || reader.Name == "OldT")
                         {
-                            DataSet set = reader.Name == "T" ? new DataSet("T") : OldT;
+                            bool isT = reader.Name == "T";
+                            DataSet set = isT ? new DataSet("T") : OldT;
                             using (XmlReader subtree = reader.ReadSubtree())
                             {
                                 set.ReadXml(subtree, XmlReadMode.ReadSchema);
                             }
                             reader.Skip();
-                            if (set != OldT)
+                            if (isT)
                             {
                                 T.Merge(set);
                             }

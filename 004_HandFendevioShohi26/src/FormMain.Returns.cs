@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
@@ -57,6 +58,9 @@ namespace Hand.Fendevio.Shohi26
             list_.SystemFilter.FilterItems[0].FilterDetails[0].IntMin = Utility.VersionStringConvert(Program.NENDO + " - 0.0");
         }
 
+        /// <summary>雛形の表（最初の申告データを作る時に一度だけ読み込みます）</summary>
+        private static DataSet templateT;
+
         /// <summary>この製品の申告データ（年度・版・バージョン、個別メッセージと雛形の表付き）</summary>
         private DataManager CreateDataManager()
         {
@@ -65,9 +69,13 @@ namespace Hand.Fendevio.Shohi26
             d.Ban = Program.NENDO;
             d.Version = Program.VERSION;
             d.MessageManKobetu = new MessageManager(typeof(FormMain).Assembly.GetManifestResourceStream("Hand.Fendevio.Shohi26.MessageKobetu.xml"));
-            DataManager template = new DataManager();
-            template.Load(typeof(FormMain).Assembly.GetManifestResourceStream(NEWDATA));
-            d.TemplateT = template.T;
+            if (templateT == null)
+            {
+                DataManager template = new DataManager();
+                template.Load(typeof(FormMain).Assembly.GetManifestResourceStream(NEWDATA));
+                templateT = template.T;
+            }
+            d.TemplateT = templateT;
             return d;
         }
 
