@@ -155,8 +155,8 @@ namespace Hand.Fendevio.Lambda {
 			byte[] buf =System.Text.Encoding.GetEncoding("shift_jis").GetBytes(command + '\0');
 
 			int result = 0;
-            // cbData is the buffer length plus one, one byte more than the array holds.
-            IntPtr ret = Ddeml.DdeClientTransaction(buf, buf.Length + 1, this._conversation_handle, IntPtr.Zero, Ddeml.CF_TEXT, Ddeml.XTYP_EXECUTE, timeout, ref result);
+            // cbData is the buffer length, the terminator included.
+            IntPtr ret = Ddeml.DdeClientTransaction(buf, buf.Length, this._conversation_handle, IntPtr.Zero, Ddeml.CF_TEXT, Ddeml.XTYP_EXECUTE, timeout, ref result);
             // A zero handle is not always a failure. A not-processed, reentrancy or
             // no-conversation error is ignored, so the command may not have run even though no
             // exception is thrown.
@@ -197,10 +197,10 @@ namespace Hand.Fendevio.Lambda {
                 throw new Exception(string.Format("DDE終了エラー(2)"));
             }
 
-            // The conversation handle and the connected flag are not reset here. Uninitializing
-            // while connected leaves _connected true, so a later Connect will fail.
+            // Uninitializing ends any open conversation, so a later Initialize and Connect work.
             Ddeml.DdeUninitialize(this._instance_id);
             this._initialized = false;
+            this._connected = false;
         }
 
         /// <summary>

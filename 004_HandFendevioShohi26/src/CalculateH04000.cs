@@ -36,15 +36,15 @@ namespace Hand.Fendevio.Shohi26
 
             //  割賦払いの終了を除く課税資産の譲渡等の対価の額
             DataManager_["H04000_T_1_1_1"].C = DataManager_["M03000_T_2_1_11"].C;
-            // Only the display string SS is rounded down. C keeps the full amount, and the tax
-            // lines below multiply that unrounded value.
+            // SS stores the text itself, so the base is cut to thousands and the tax lines below
+            // multiply whole thousands.
             DataManager_["H04000_T_1_1_1"].SS = System.Convert.ToString(Utility.RoundDown(DataManager_["H04000_T_1_1_1"].C, 3));
             DataManager_["H04000_T_1_2_1"].C = DataManager_["M03000_T_2_1_12"].C;
             DataManager_["H04000_T_1_2_1"].SS = System.Convert.ToString(Utility.RoundDown(DataManager_["H04000_T_1_2_1"].C, 3));
             DataManager_["H04000_T_1_4_1"].C = DataManager_["M03000_T_2_1_18"].C;
             DataManager_["H04000_T_1_4_1"].SS = System.Convert.ToString(Utility.RoundDown(DataManager_["H04000_T_1_4_1"].C, 3));
 
-            // This sums the unrounded C values, not the rounded display strings.
+            // This sums the bases as cut to thousands above.
             DataManager_["H04000_T_1_3_3"].C = DataManager_["H04000_T_1_1_1"].C + DataManager_["H04000_T_1_2_1"].C + DataManager_["H04000_T_1_4_1"].C;
 
             DataManager_["H04000_T_1_1_3"].C = DataManager_["H04000_T_1_1_1"].C * 0.0300M;

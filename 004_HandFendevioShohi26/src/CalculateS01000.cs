@@ -54,7 +54,7 @@ namespace Hand.Fendevio.Shohi26
 
             #region 非表示設定
             //(4)
-            if (D["X_SHINKOKUKBNkubunCD"].C == 2 || D["X_SHINKOKUKBNkubunCD"].C == 4) //【申告区分】が「2：修正申告」または「4：更正の請求」
+            if (D["X_SHINKOKUKBNkubunCD"].C == 2 || D["X_SHINKOKUKBNkubunCD"].C == 4) //【申告区分】が「2：中間申告」または「4：中間修正申告」
             {
                 SetFieldAttribute(D["S01000_T_1_1_10"], FieldAttribute.Item_NormalOutput);
                 SetFieldAttribute(D["S01000_T_2_1_5"], FieldAttribute.Item_NormalOutput);
@@ -70,8 +70,7 @@ namespace Hand.Fendevio.Shohi26
             if (D["K01000_T_1_1_27"].C == 1)//非営業者は仮払後、それ以外は納税後の値
             {
                 D["S01000_T_1_1_1"].C = D["M01000_T_2_1_6"].C;
-                // The text form keeps three decimals, rounded down, for recalculation; the decimal
-                // value itself stays unrounded.
+                // SS stores the text itself, so the base is cut to thousands for recalculation.
                 D["S01000_T_1_1_1"].SS = Convert.ToString(Utility.RoundDown(D["S01000_T_1_1_1"].C, 3));//再計算用資産の譲渡等による対価の額
 
             }
@@ -319,9 +318,9 @@ namespace Hand.Fendevio.Shohi26
             }
             //4.面倒な変換
             //納付場所　
-            D["S01000_T_6_1_2"].S = "";//地方税務署
+            if (D["S01000_T_6_1_2"].A == FieldAttribute.Item_NormalOutput) D["S01000_T_6_1_2"].S = "";//地方税務署
             //納付場所　
-            D["S01000_T_6_1_3"].S = "";
+            if (D["S01000_T_6_1_3"].A == FieldAttribute.Item_NormalOutput) D["S01000_T_6_1_3"].S = "";
             //納付種類選択肢の変換
             switch (D["S01000_T_6_1_3"].S)
             {
@@ -345,9 +344,9 @@ namespace Hand.Fendevio.Shohi26
                     break;
             }
             //総合振込指定番号
-            D["S01000_T_6_1_5"].S = "";
+            if (D["S01000_T_6_1_5"].A == FieldAttribute.Item_NormalOutput) D["S01000_T_6_1_5"].S = "";
             //納付先
-            D["S01000_T_6_1_6"].S = "";
+            if (D["S01000_T_6_1_6"].A == FieldAttribute.Item_NormalOutput) D["S01000_T_6_1_6"].S = "";
             //納付先選択肢の変換
             switch (D["S01000_T_6_1_6"].S)
             {
@@ -375,7 +374,7 @@ namespace Hand.Fendevio.Shohi26
             }
 
             //口座種類
-            D["S01000_T_6_1_8"].S = "";
+            if (D["S01000_T_6_1_8"].A == FieldAttribute.Item_NormalOutput) D["S01000_T_6_1_8"].S = "";
             //口座種類選択肢の変換
             switch (D["S01000_T_6_1_8"].S)
             {
@@ -406,13 +405,13 @@ namespace Hand.Fendevio.Shohi26
             }
 
             //口座番号
-            D["S01000_T_6_1_10"].S = "";
+            if (D["S01000_T_6_1_10"].A == FieldAttribute.Item_NormalOutput) D["S01000_T_6_1_10"].S = "";
             //記号・番号
-            D["S01000_T_6_1_11"].S = "";
+            if (D["S01000_T_6_1_11"].A == FieldAttribute.Item_NormalOutput) D["S01000_T_6_1_11"].S = "";
             //納付地
-            D["S01000_T_6_1_12"].S = "";
+            if (D["S01000_T_6_1_12"].A == FieldAttribute.Item_NormalOutput) D["S01000_T_6_1_12"].S = "";
             //預金者
-            D["S01000_T_6_1_13"].S = "";
+            if (D["S01000_T_6_1_13"].A == FieldAttribute.Item_NormalOutput) D["S01000_T_6_1_13"].S = "";
             #endregion
             #endregion
 

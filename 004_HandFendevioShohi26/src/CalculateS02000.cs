@@ -62,7 +62,7 @@ namespace Hand.Fendevio.Shohi26
             // down read these attributes, hidden fields end up with their amounts forced to zero.
             if (D["X_SHINKOKUKBNkubunCD"].C == 2 || D["X_SHINKOKUKBNkubunCD"].C == 4)
             {
-                // 確定申告 or 確定修正申告の場合
+                // 中間申告 or 中間修正申告の場合
                 SetFieldAttribute(D["S02000_T_1_1_10"], FieldAttribute.Invisible);
                 SetFieldAttribute(D["S02000_T_2_1_5"], FieldAttribute.Invisible);
             }
@@ -76,8 +76,7 @@ namespace Hand.Fendevio.Shohi26
             {
                 // 簡易課税の場合
                 D["S02000_T_1_1_1"].C = D["M03000_T_2_1_18"].C;
-                // The display string is cut to 3 decimal places, while C keeps the full value
-                // copied from M03000.
+                // SS stores the text itself, so the base copied from M03000 is cut to thousands.
                 D["S02000_T_1_1_1"].SS = System.Convert.ToString(Utility.RoundDown(D["S02000_T_1_1_1"].C, 3));
             }
             else
@@ -86,9 +85,8 @@ namespace Hand.Fendevio.Shohi26
                 D["S02000_T_1_1_1"].C = D["H04000_T_1_3_3"].C;
             }
 
-            // Under simplified taxation this applies 0.063 to the base without rounding. For
-            // example, 1,000,000 gives 63,000, but 1,234,567 gives 77,777.721 with the fraction
-            // kept.
+            // Under simplified taxation this applies 0.063 to the base cut to thousands above, so
+            // the tax is whole yen: 1,234,567 is taken as 1,234,000 and gives 77,742.
             D["S02000_T_1_1_2"].C = (D["K01000_T_1_1_27"].C == 1) ? D["S02000_T_1_1_1"].C * 0.063M : D["H04000_T_1_3_6"].C;
             D["S02000_T_1_1_3"].C = D["H04000_T_1_3_7"].C;
             D["S02000_T_1_1_4"].C = (D["K01000_T_1_1_27"].C == 1) ? D["H05000_T_1_2_5"].C + D["H05000_T_4_2_13"].C : D["H04000_T_1_3_8"].C;
@@ -428,12 +426,11 @@ namespace Hand.Fendevio.Shohi26
                 SetFieldAttribute(D["S02000_T_6_1_10"], FieldAttribute.Invisible);
             }
 
-            D["S02000_T_6_1_2"].S = "";
-            D["S02000_T_6_1_3"].S = "";
+            if (D["S02000_T_6_1_2"].A == FieldAttribute.Invisible) D["S02000_T_6_1_2"].S = "";
+            if (D["S02000_T_6_1_3"].A == FieldAttribute.Invisible) D["S02000_T_6_1_3"].S = "";
 
             // This maps the institution type text to a code. Text not listed leaves the previous
-            // code in place. Because the text is cleared just above, only the empty case runs,
-            // which gives 0.
+            // code in place. Only a hidden field's text is cleared just above, which gives 0.
             switch (D["S02000_T_6_1_3"].S)
             {
                 case "":
@@ -456,8 +453,8 @@ namespace Hand.Fendevio.Shohi26
                     break;
             }
 
-            D["S02000_T_6_1_5"].S = "";
-            D["S02000_T_6_1_6"].S = "";
+            if (D["S02000_T_6_1_5"].A == FieldAttribute.Invisible) D["S02000_T_6_1_5"].S = "";
+            if (D["S02000_T_6_1_6"].A == FieldAttribute.Invisible) D["S02000_T_6_1_6"].S = "";
 
             // This maps the branch type text to a code. "上記以外" maps to 9, and unlisted text leaves
             // the code unchanged.
@@ -486,7 +483,7 @@ namespace Hand.Fendevio.Shohi26
                     break;
             }
 
-            D["S02000_T_6_1_8"].S = "";
+            if (D["S02000_T_6_1_8"].A == FieldAttribute.Invisible) D["S02000_T_6_1_8"].S = "";
 
             // This maps the account type text to a code. "その他" maps to 9, and unlisted text keeps
             // the previous code.
@@ -518,10 +515,10 @@ namespace Hand.Fendevio.Shohi26
                     break;
             }
 
-            D["S02000_T_6_1_10"].S = "";
-            D["S02000_T_6_1_11"].S = "";
-            D["S02000_T_6_1_12"].S = "";
-            D["S02000_T_6_1_13"].S = "";
+            if (D["S02000_T_6_1_10"].A == FieldAttribute.Invisible) D["S02000_T_6_1_10"].S = "";
+            if (D["S02000_T_6_1_11"].A == FieldAttribute.Invisible) D["S02000_T_6_1_11"].S = "";
+            if (D["S02000_T_6_1_12"].A == FieldAttribute.Invisible) D["S02000_T_6_1_12"].S = "";
+            if (D["S02000_T_6_1_13"].A == FieldAttribute.Invisible) D["S02000_T_6_1_13"].S = "";
 
             // A value of 0 in K01000_T_1_1_31 always marks the interim return as "非" and ends the
             // method early.

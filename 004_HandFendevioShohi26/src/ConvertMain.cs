@@ -30,8 +30,8 @@ namespace Hand.Fendevio.Shohi26
             Assembly asm = Assembly.GetExecutingAssembly();
             String menu_source = "Hand.Fendevio.Shohi26.MenuData" + (isYotei_ ? "_Yotei" : "") + ".xml";
             Stream s = asm.GetManifestResourceStream(menu_source);
-            StreamReader sr = new StreamReader(s, Encoding.GetEncoding("UTF-8"));
-            mainMenuDataSet_.ReadXml(sr);
+            using (StreamReader sr = new StreamReader(s, Encoding.GetEncoding("UTF-8")))
+                mainMenuDataSet_.ReadXml(sr);
             if (dm_.T.Tables.Contains("MainMenu") == true)
                 dm_.T.Tables.Remove("MainMenu");
             dm_.T.Tables.Add(mainMenuDataSet_.Tables["MainMenu"].Copy());

@@ -253,9 +253,9 @@ namespace Hand.Fendevio.Shohi26
         {
             Assembly asm = Assembly.GetExecutingAssembly();
             Stream s = asm.GetManifestResourceStream("Hand.Fendevio.Shohi26.MenuData.xml");
-            StreamReader sr = new StreamReader(s, Encoding.GetEncoding("UTF-8"));
             MainMenuDataSet ds = new MainMenuDataSet();
-            ds.ReadXml(sr);
+            using (StreamReader sr = new StreamReader(s, Encoding.GetEncoding("UTF-8")))
+                ds.ReadXml(sr);
             D.T.Tables.Remove("MainMenu");
             D.T.Tables.Add(ds.Tables["MainMenu"].Copy());
         }

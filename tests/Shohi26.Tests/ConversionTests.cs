@@ -177,6 +177,13 @@ namespace Shohi26.Tests
                 x.Columns.Add(column, typeof(string));
             }
             x.Rows.Add("25", "04", "01", "26", "03", "31");
+            // 還付を受ける口座（銀行等）
+            DataTable s02000 = old.OldT.Tables.Add("S02000");
+            foreach (string column in new[] { "T_6_1_2", "T_6_1_3", "T_6_1_8", "T_6_1_10" })
+            {
+                s02000.Columns.Add(column, typeof(string));
+            }
+            s02000.Rows.Add("みずほ", "銀行", "普通", "１２３４５６７");
             old.Save(file);
 
             using (FormMain main = new FormMain())
@@ -193,6 +200,12 @@ namespace Shohi26.Tests
                 Assert.Equal("03", d["KZKIHO_T_1_1_6"].S);
                 Assert.True(d.T.Tables["MainMenu"].Rows.Count > 1);
                 Assert.True(d.IsHenkanMode);
+                // The account survives the recalculation on both returns, with its kinds as codes.
+                foreach (string form in new[] { "S01000", "S02000" })
+                {
+                    Assert.Equal(new[] { "みずほ", "銀行", "1", "普通", "1", "1234567" }, new[] { d[form + "_T_6_1_2"].S,
+                        d[form + "_T_6_1_3"].S, d[form + "_T_6_1_4"].S, d[form + "_T_6_1_8"].S, d[form + "_T_6_1_9"].S, d[form + "_T_6_1_10"].S });
+                }
             }
         }
     }
