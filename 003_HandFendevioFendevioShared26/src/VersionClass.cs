@@ -11,9 +11,7 @@ namespace Hand.Fendevio.FendevioShared26
             {
                 // GetExecutingAssembly names the assembly holding this code, so callers get this
                 // library's version, not their own.
-                Assembly ass = System.Reflection.Assembly.GetExecutingAssembly();
-                Version ver = ass.GetName().Version;
-                return ver.ToString();
+                return Assembly.GetExecutingAssembly().GetName().Version.ToString();
             }
             catch (Exception)
             {
