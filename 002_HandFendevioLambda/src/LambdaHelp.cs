@@ -158,24 +158,19 @@ namespace Hand.Fendevio.Lambda
         public static int ZeirishiDialogHelpNo(
             ProductType product_, ZeirishiDialogType zeirishiDialog_)
         {
-            // The constants below are reused only for their numeric value, even when they belong
-            // to a different product. For example, the ptHojin batch change returns
-            // HP_SHOHI_PRINT_OCR, which is 85. Changing such a constant also changes this mapping.
             switch (product_)
             {
                 case ProductType.ptHojin:
                     switch (zeirishiDialog_)
                     {
                         case ZeirishiDialogType.税理士基本情報一括変更:
-                            return HP_SHOHI_PRINT_OCR;
+                            return 85;
                         case ZeirishiDialogType.税理士情報マスター:
                             return 119;
                         case ZeirishiDialogType.税理士情報マスター登録:
                             return 121;
                         case ZeirishiDialogType.税理士情報インポートファイル指定:
-                            // HP_SHOHI_START1 stands for 122 here, between 121 and 123 in the
-                            // Hojin sequence.
-                            return HP_SHOHI_START1;
+                            return 122;
                         case ZeirishiDialogType.税理士情報インポート選択:
                             return 123;
                         case ZeirishiDialogType.税理士情報エクスポート:
@@ -192,9 +187,9 @@ namespace Hand.Fendevio.Lambda
                         case ZeirishiDialogType.税理士情報マスター:
                             return 100;
                         case ZeirishiDialogType.税理士情報マスター登録:
-                            return HP_UCHIWAKE_SCHEMACHECK;
+                            return 102;
                         case ZeirishiDialogType.税理士情報インポートファイル指定:
-                            return HP_UCHIWAKE_SCHEMAERRORLIST;
+                            return 103;
                         case ZeirishiDialogType.税理士情報インポート選択:
                             return 104;
                         case ZeirishiDialogType.税理士情報エクスポート:
@@ -209,15 +204,14 @@ namespace Hand.Fendevio.Lambda
                         case ZeirishiDialogType.税理士基本情報一括変更:
                             return 66;
                         case ZeirishiDialogType.税理士情報マスター:
-                            // HP_UCHIWAKE_START1 supplies 108 here, and 108 is used again for
-                            // ptHotei below.
-                            return HP_UCHIWAKE_START1;
+                            // 108 is used again for ptHotei below.
+                            return 108;
                         case ZeirishiDialogType.税理士情報マスター登録:
                             return 110;
                         case ZeirishiDialogType.税理士情報インポートファイル指定:
                             return 111;
                         case ZeirishiDialogType.税理士情報インポート選択:
-                            return HP_SHOHI_SCHEMACHECK;
+                            return 112;
                         case ZeirishiDialogType.税理士情報エクスポート:
                             return 113;
                         default:
@@ -228,9 +222,8 @@ namespace Hand.Fendevio.Lambda
                     switch (zeirishiDialog_)
                     {
                         case ZeirishiDialogType.税理士基本情報一括変更:
-                            // HP_UCHIWAKE_FILTER_SETTING supplies 49. Every other Sozoku dialog
-                            // shares topic 59.
-                            return HP_UCHIWAKE_FILTER_SETTING;
+                            // Every other Sozoku dialog shares topic 59.
+                            return 49;
                         case ZeirishiDialogType.税理士情報マスター:
                             return 59;
                         case ZeirishiDialogType.税理士情報マスター登録:
@@ -253,11 +246,11 @@ namespace Hand.Fendevio.Lambda
                         case ZeirishiDialogType.税理士情報マスター:
                             return 104;
                         case ZeirishiDialogType.税理士情報マスター登録:
-                            return HP_HOJIN_PRINT_WHITE;
+                            return 106;
                         case ZeirishiDialogType.税理士情報インポートファイル指定:
                             return 107;
                         case ZeirishiDialogType.税理士情報インポート選択:
-                            return HP_UCHIWAKE_START1;
+                            return 108;
                         case ZeirishiDialogType.税理士情報エクスポート:
                             return 109;
                         default:
@@ -270,9 +263,9 @@ namespace Hand.Fendevio.Lambda
                     switch (zeirishiDialog_)
                     {
                         case ZeirishiDialogType.税理士基本情報一括変更:
-                            return HP_SHOTOKU_KURIKOSHI;
+                            return 70;
                         case ZeirishiDialogType.税理士情報マスター:
-                            return HP_SINKOKUSHO_PRINT_ADJUST;
+                            return 91;
                         case ZeirishiDialogType.税理士情報マスター登録:
                             return 93;
                         case ZeirishiDialogType.税理士情報インポートファイル指定:
@@ -291,7 +284,7 @@ namespace Hand.Fendevio.Lambda
                         case ZeirishiDialogType.税理士基本情報一括変更:
                             return 77;
                         case ZeirishiDialogType.税理士情報マスター:
-                            return HP_SINKOKUSHO_PRINT_ADJUST;
+                            return 91;
                         case ZeirishiDialogType.税理士情報マスター登録:
                             return 93;
                         case ZeirishiDialogType.税理士情報インポートファイル指定:
