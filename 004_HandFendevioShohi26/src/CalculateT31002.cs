@@ -19,11 +19,11 @@ namespace Hand.Fendevio.Shohi26
 		{
             // Each pair sets the first field to 4 when its following field holds any non-zero
             // value, and to 0 otherwise, so clearing that field also clears the first.
-            D["T31002_T_1_1_1"].C = (decimal)(((D["T31002_T_1_1_2"].C != 0)) ? 4 : 0);
-            D["T31002_T_1_1_8"].C = (decimal)(((D["T31002_T_1_1_9"].C != 0)) ? 4 : 0);
-            D["T31002_T_1_1_12"].C = (decimal)(((D["T31002_T_1_1_13"].C != 0)) ? 4 : 0);
-            D["T31002_T_1_1_17"].C = (decimal)(((D["T31002_T_1_1_18"].C != 0)) ? 4 : 0);
-            D["T31002_T_1_1_21"].C = (decimal)(((D["T31002_T_1_1_22"].C != 0)) ? 4 : 0);
+            D["T31002_T_1_1_1"].C = D["T31002_T_1_1_2"].C != 0 ? 4 : 0;
+            D["T31002_T_1_1_8"].C = D["T31002_T_1_1_9"].C != 0 ? 4 : 0;
+            D["T31002_T_1_1_12"].C = D["T31002_T_1_1_13"].C != 0 ? 4 : 0;
+            D["T31002_T_1_1_17"].C = D["T31002_T_1_1_18"].C != 0 ? 4 : 0;
+            D["T31002_T_1_1_21"].C = D["T31002_T_1_1_22"].C != 0 ? 4 : 0;
         }
 
         #endregion ICalculate メンバ

@@ -19,10 +19,10 @@ namespace Hand.Fendevio.Shohi26
 		{
             // The first field of each pair is 4 when the field after it is non-zero and 0 when it
             // is zero, so it follows that field on every recalculation.
-            D["T34000_T_1_1_1"].C = (decimal)(((D["T34000_T_1_1_2"].C != 0)) ? 4 : 0);
-            D["T34000_T_1_1_7"].C = (decimal)(((D["T34000_T_1_1_8"].C != 0)) ? 4 : 0);
-            D["T34000_T_1_1_11"].C = (decimal)(((D["T34000_T_1_1_12"].C != 0)) ? 4 : 0);
-            D["T34000_T_1_1_15"].C = (decimal)(((D["T34000_T_1_1_16"].C != 0)) ? 4 : 0);
+            D["T34000_T_1_1_1"].C = D["T34000_T_1_1_2"].C != 0 ? 4 : 0;
+            D["T34000_T_1_1_7"].C = D["T34000_T_1_1_8"].C != 0 ? 4 : 0;
+            D["T34000_T_1_1_11"].C = D["T34000_T_1_1_12"].C != 0 ? 4 : 0;
+            D["T34000_T_1_1_15"].C = D["T34000_T_1_1_16"].C != 0 ? 4 : 0;
         }
 
         #endregion ICalculate メンバ

@@ -11,8 +11,8 @@ namespace Hand.Fendevio.Shohi26 {
 	public class CalculateT08000 : ICalculate {
         public string FormName { get { return "T08000"; } }
         public void Calculate(DataManager D, EventArgs eventArgs_) {
-			D["T08000_T_1_1_1"].C = (decimal)(D["T08000_T_1_1_2"].C != 0 ? 4 : 0);
-			D["T08000_T_1_1_5"].C = (decimal)(D["T08000_T_1_1_6"].C != 0 ? 4 : 0);
+			D["T08000_T_1_1_1"].C = D["T08000_T_1_1_2"].C != 0 ? 4 : 0;
+			D["T08000_T_1_1_5"].C = D["T08000_T_1_1_6"].C != 0 ? 4 : 0;
 			// The choices 設立合併 and 吸収合併 give 1 and 2, matching T04000_T_2_1_2. Any other text,
 			// including empty, gives 0.
 			switch (D["T08000_T_1_1_12"].S) {
@@ -32,9 +32,9 @@ namespace Hand.Fendevio.Shohi26 {
     public class CalculateT10200 : ICalculate {
         public string FormName { get { return "T10200"; } }
         public void Calculate(DataManager D, EventArgs eventArgs_) {
-			D["T10200_T_1_1_1"].C = (decimal)(D["T10200_T_1_1_2"].C != 0 ? 4 : 0);
-			D["T10200_T_1_1_5"].C = (decimal)(D["T10200_T_1_1_6"].C != 0 ? 4 : 0);
-			D["T10200_T_1_1_10"].C = (decimal)(D["T10200_T_1_1_11"].C != 0 ? 4 : 0);
+			D["T10200_T_1_1_1"].C = D["T10200_T_1_1_2"].C != 0 ? 4 : 0;
+			D["T10200_T_1_1_5"].C = D["T10200_T_1_1_6"].C != 0 ? 4 : 0;
+			D["T10200_T_1_1_10"].C = D["T10200_T_1_1_11"].C != 0 ? 4 : 0;
 			// 有 gives 1, 無 gives 2, and any other text gives 0, as on T04000 and T07000.
 			switch (D["T10200_T_1_1_19"].S) {
 				case "有":
@@ -45,7 +45,7 @@ namespace Hand.Fendevio.Shohi26 {
 				D["T10200_T_1_1_20"].C = 0; break;
 			}
 			// Target 21 takes its source from 22, the field straight after the yes/no code at 20.
-			D["T10200_T_1_1_21"].C = (decimal)(D["T10200_T_1_1_22"].C != 0 ? 4 : 0);
+			D["T10200_T_1_1_21"].C = D["T10200_T_1_1_22"].C != 0 ? 4 : 0;
         }
     }
     /// <summary>
@@ -54,9 +54,9 @@ namespace Hand.Fendevio.Shohi26 {
     public class CalculateT10300 : ICalculate {
         public string FormName { get { return "T10300"; } }
         public void Calculate(DataManager D, EventArgs eventArgs_) {
-			D["T10300_T_1_1_1"].C = (decimal)(D["T10300_T_1_1_2"].C != 0 ? 4 : 0);
-			D["T10300_T_1_1_5"].C = (decimal)(D["T10300_T_1_1_6"].C != 0 ? 4 : 0);
-			D["T10300_T_1_1_9"].C = (decimal)(D["T10300_T_1_1_10"].C != 0 ? 4 : 0);
+			D["T10300_T_1_1_1"].C = D["T10300_T_1_1_2"].C != 0 ? 4 : 0;
+			D["T10300_T_1_1_5"].C = D["T10300_T_1_1_6"].C != 0 ? 4 : 0;
+			D["T10300_T_1_1_9"].C = D["T10300_T_1_1_10"].C != 0 ? 4 : 0;
         }
     }
 	/// <summary>
@@ -65,8 +65,8 @@ namespace Hand.Fendevio.Shohi26 {
 	public class CalculateT11000 : ICalculate {
         public string FormName { get { return "T11000"; } }
         public void Calculate(DataManager D, EventArgs eventArgs_) {
-			D["T11000_T_1_1_1"].C = (decimal)(D["T11000_T_1_1_2"].C != 0 ? 4 : 0);
-			D["T11000_T_1_1_5"].C = (decimal)(D["T11000_T_1_1_6"].C != 0 ? 4 : 0);
+			D["T11000_T_1_1_1"].C = D["T11000_T_1_1_2"].C != 0 ? 4 : 0;
+			D["T11000_T_1_1_5"].C = D["T11000_T_1_1_6"].C != 0 ? 4 : 0;
         }
     }
 	/// <summary>
@@ -76,7 +76,7 @@ namespace Hand.Fendevio.Shohi26 {
 	public class CalculateT12000 : ICalculate {
         public string FormName { get { return "T12000"; } }
         public void Calculate(DataManager D, EventArgs eventArgs_) {
-			D["T12000_T_1_1_1"].C = (decimal)(D["T12000_T_1_1_2"].C != 0 ? 4 : 0);
+			D["T12000_T_1_1_1"].C = D["T12000_T_1_1_2"].C != 0 ? 4 : 0;
 			// Same era codes as the other forms. Unknown or empty text gives 0.
 			switch (D["T12000_T_1_1_10"].S) {
 				case "平成":
@@ -90,7 +90,7 @@ namespace Hand.Fendevio.Shohi26 {
 				default:
 				D["T12000_T_1_1_9"].C = 0; break;
 			}
-			D["T12000_T_1_1_14"].C = (decimal)(D["T12000_T_1_1_15"].C != 0 ? 4 : 0);
+			D["T12000_T_1_1_14"].C = D["T12000_T_1_1_15"].C != 0 ? 4 : 0;
         }
     }
     /// <summary>
@@ -100,10 +100,10 @@ namespace Hand.Fendevio.Shohi26 {
     public class CalculateT13000 : ICalculate {
         public string FormName { get { return "T13000"; } }
         public void Calculate(DataManager D, EventArgs eventArgs_) {
-			D["T13000_T_1_1_1"].C = (decimal)(D["T13000_T_1_1_2"].C != 0 ? 4 : 0);
-			D["T13000_T_1_1_9"].C = (decimal)(D["T13000_T_1_1_10"].C != 0 ? 4 : 0);
-			D["T13000_T_4_1_1"].C = (decimal)(D["T13000_T_4_1_2"].C != 0 ? 4 : 0);
-			D["T13000_T_4_1_5"].C = (decimal)(D["T13000_T_4_1_6"].C != 0 ? 4 : 0);
+			D["T13000_T_1_1_1"].C = D["T13000_T_1_1_2"].C != 0 ? 4 : 0;
+			D["T13000_T_1_1_9"].C = D["T13000_T_1_1_10"].C != 0 ? 4 : 0;
+			D["T13000_T_4_1_1"].C = D["T13000_T_4_1_2"].C != 0 ? 4 : 0;
+			D["T13000_T_4_1_5"].C = D["T13000_T_4_1_6"].C != 0 ? 4 : 0;
         }
     }
     /// <summary>
@@ -112,11 +112,11 @@ namespace Hand.Fendevio.Shohi26 {
     public class CalculateT14000 : ICalculate {
         public string FormName { get { return "T14000"; } }
         public void Calculate(DataManager D, EventArgs eventArgs_) {
-			D["T14000_T_1_1_1"].C = (decimal)(D["T14000_T_1_1_2"].C != 0 ? 4 : 0);
-			D["T14000_T_1_1_9"].C = (decimal)(D["T14000_T_1_1_10"].C != 0 ? 4 : 0);
-			D["T14000_T_4_1_1"].C = (decimal)(D["T14000_T_4_1_2"].C != 0 ? 4 : 0);
-			D["T14000_T_4_1_5"].C = (decimal)(D["T14000_T_4_1_6"].C != 0 ? 4 : 0);
-			D["T14000_T_4_1_9"].C = (decimal)(D["T14000_T_4_1_10"].C != 0 ? 4 : 0);
+			D["T14000_T_1_1_1"].C = D["T14000_T_1_1_2"].C != 0 ? 4 : 0;
+			D["T14000_T_1_1_9"].C = D["T14000_T_1_1_10"].C != 0 ? 4 : 0;
+			D["T14000_T_4_1_1"].C = D["T14000_T_4_1_2"].C != 0 ? 4 : 0;
+			D["T14000_T_4_1_5"].C = D["T14000_T_4_1_6"].C != 0 ? 4 : 0;
+			D["T14000_T_4_1_9"].C = D["T14000_T_4_1_10"].C != 0 ? 4 : 0;
         }
     }
 }

@@ -10,8 +10,8 @@ namespace Hand.Fendevio.Shohi26 {
 	public class CalculateT07000 : ICalculate {
         public string FormName { get { return "T07000"; } }
         public void Calculate(DataManager D, EventArgs eventArgs_) {
-			D["T07000_T_1_1_1"].C = (decimal)(D["T07000_T_1_1_2"].C != 0 ? 4 : 0);
-			D["T07000_T_1_1_5"].C = (decimal)(D["T07000_T_1_1_6"].C != 0 ? 4 : 0);
+			D["T07000_T_1_1_1"].C = D["T07000_T_1_1_2"].C != 0 ? 4 : 0;
+			D["T07000_T_1_1_5"].C = D["T07000_T_1_1_6"].C != 0 ? 4 : 0;
 			switch (D["T07000_T_1_1_12"].S) {
 				case "有":
 				D["T07000_T_1_1_13"].C = 1; break;

@@ -11,11 +11,11 @@ namespace Hand.Fendevio.Shohi26 {
 	public class CalculateT03000 : ICalculate {
         public string FormName { get { return "T03000"; } }
         public void Calculate(DataManager D, EventArgs eventArgs_) {
-			D["T03000_T_1_1_1"].C = (decimal)(D["T03000_T_1_1_2"].C != 0 ? 4 : 0);
-			D["T03000_T_1_1_5"].C = (decimal)(D["T03000_T_1_1_6"].C != 0 ? 4 : 0);
-			D["T03000_T_1_1_9"].C = (decimal)(D["T03000_T_1_1_10"].C != 0 ? 4 : 0);
-			D["T03000_T_1_1_13"].C = (decimal)(D["T03000_T_1_1_14"].C != 0 ? 4 : 0);
-			D["T03000_T_1_1_17"].C = (decimal)(D["T03000_T_1_1_18"].C != 0 ? 4 : 0);
+			D["T03000_T_1_1_1"].C = D["T03000_T_1_1_2"].C != 0 ? 4 : 0;
+			D["T03000_T_1_1_5"].C = D["T03000_T_1_1_6"].C != 0 ? 4 : 0;
+			D["T03000_T_1_1_9"].C = D["T03000_T_1_1_10"].C != 0 ? 4 : 0;
+			D["T03000_T_1_1_13"].C = D["T03000_T_1_1_14"].C != 0 ? 4 : 0;
+			D["T03000_T_1_1_17"].C = D["T03000_T_1_1_18"].C != 0 ? 4 : 0;
 			switch (D["T03000_T_1_1_24"].S) {
 				case "平成":
 				D["T03000_T_1_1_23"].C = 4; break;

@@ -13,11 +13,11 @@ namespace Hand.Fendevio.Shohi26 {
         public void Calculate(DataManager D, EventArgs eventArgs_) {
             // Any nonzero source value sets the flag to 4, and zero gives 0. The value is not
             // copied, so 7 or -1 both yield 4.
-            D["T01000_T_1_1_1"].C = (decimal)(D["T01000_T_1_1_2"].C != 0 ? 4 : 0);
-            D["T01000_T_1_1_5"].C = (decimal)(D["T01000_T_1_1_6"].C != 0 ? 4 : 0);
-            D["T01000_T_1_1_9"].C = (decimal)(D["T01000_T_1_1_10"].C != 0 ? 4 : 0);
-            D["T01000_T_1_1_13"].C = (decimal)(D["T01000_T_1_1_14"].C != 0 ? 4 : 0);
-            D["T01000_T_1_1_17"].C = (decimal)(D["T01000_T_1_1_18"].C != 0 ? 4 : 0);
+            D["T01000_T_1_1_1"].C = D["T01000_T_1_1_2"].C != 0 ? 4 : 0;
+            D["T01000_T_1_1_5"].C = D["T01000_T_1_1_6"].C != 0 ? 4 : 0;
+            D["T01000_T_1_1_9"].C = D["T01000_T_1_1_10"].C != 0 ? 4 : 0;
+            D["T01000_T_1_1_13"].C = D["T01000_T_1_1_14"].C != 0 ? 4 : 0;
+            D["T01000_T_1_1_17"].C = D["T01000_T_1_1_18"].C != 0 ? 4 : 0;
             // Era text maps to a code from 4 down to 1, newest era highest. Empty, null or unknown
             // text falls to 0.
             switch (D["T01000_T_1_1_24"].S) {
@@ -62,13 +62,13 @@ namespace Hand.Fendevio.Shohi26 {
     public class CalculateT02000 : ICalculate {
         public string FormName { get { return "T02000"; } }
         public void Calculate(DataManager D, EventArgs eventArgs_) {
-			D["T02000_T_1_1_1"].C = (decimal)(D["T02000_T_1_1_2"].C != 0 ? 4 : 0);
-			D["T02000_T_1_1_5"].C = (decimal)(D["T02000_T_1_1_6"].C != 0 ? 4 : 0);
-			D["T02000_T_1_1_9"].C = (decimal)(D["T02000_T_1_1_10"].C != 0 ? 4 : 0);
-			D["T02000_T_1_1_13"].C = (decimal)(D["T02000_T_1_1_14"].C != 0 ? 4 : 0);
-			D["T02000_T_1_1_17"].C = (decimal)(D["T02000_T_1_1_18"].C != 0 ? 4 : 0);
-			D["T02000_T_1_1_22"].C = (decimal)(D["T02000_T_1_1_23"].C != 0 ? 4 : 0);
-			D["T02000_T_1_1_26"].C = (decimal)(D["T02000_T_1_1_27"].C != 0 ? 4 : 0);
+			D["T02000_T_1_1_1"].C = D["T02000_T_1_1_2"].C != 0 ? 4 : 0;
+			D["T02000_T_1_1_5"].C = D["T02000_T_1_1_6"].C != 0 ? 4 : 0;
+			D["T02000_T_1_1_9"].C = D["T02000_T_1_1_10"].C != 0 ? 4 : 0;
+			D["T02000_T_1_1_13"].C = D["T02000_T_1_1_14"].C != 0 ? 4 : 0;
+			D["T02000_T_1_1_17"].C = D["T02000_T_1_1_18"].C != 0 ? 4 : 0;
+			D["T02000_T_1_1_22"].C = D["T02000_T_1_1_23"].C != 0 ? 4 : 0;
+			D["T02000_T_1_1_26"].C = D["T02000_T_1_1_27"].C != 0 ? 4 : 0;
         }
     }
 }

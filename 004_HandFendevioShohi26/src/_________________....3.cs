@@ -10,10 +10,10 @@ namespace Hand.Fendevio.Shohi26 {
 	public class CalculateT30000 : ICalculate {
         public string FormName { get { return "T30000"; } }
         public void Calculate(DataManager D, EventArgs eventArgs_) {
-			D["T30000_T_1_1_1"].C = (decimal)(D["T30000_T_1_1_2"].C != 0 ? 4 : 0);
-			D["T30000_T_1_1_7"].C = (decimal)(D["T30000_T_1_1_8"].C != 0 ? 4 : 0);
-			D["T30000_T_1_1_11"].C = (decimal)(D["T30000_T_1_1_12"].C != 0 ? 4 : 0);
-			D["T30000_T_1_1_15"].C = (decimal)(D["T30000_T_1_1_16"].C != 0 ? 4 : 0);
+			D["T30000_T_1_1_1"].C = D["T30000_T_1_1_2"].C != 0 ? 4 : 0;
+			D["T30000_T_1_1_7"].C = D["T30000_T_1_1_8"].C != 0 ? 4 : 0;
+			D["T30000_T_1_1_11"].C = D["T30000_T_1_1_12"].C != 0 ? 4 : 0;
+			D["T30000_T_1_1_15"].C = D["T30000_T_1_1_16"].C != 0 ? 4 : 0;
         }
     }
 }

@@ -10,11 +10,11 @@ namespace Hand.Fendevio.Shohi26 {
 	public class CalculateT31000 : ICalculate {
         public string FormName { get { return "T31000"; } }
         public void Calculate(DataManager D, EventArgs eventArgs_) {
-			D["T31000_T_1_1_1"].C = (decimal)(D["T31000_T_1_1_2"].C != 0 ? 4 : 0);
-			D["T31000_T_1_1_8"].C = (decimal)(D["T31000_T_1_1_9"].C != 0 ? 4 : 0);
-			D["T31000_T_1_1_12"].C = (decimal)(D["T31000_T_1_1_13"].C != 0 ? 4 : 0);
-			D["T31000_T_1_1_17"].C = (decimal)(D["T31000_T_1_1_18"].C != 0 ? 4 : 0);
-			D["T31000_T_1_1_21"].C = (decimal)(D["T31000_T_1_1_22"].C != 0 ? 4 : 0);
+			D["T31000_T_1_1_1"].C = D["T31000_T_1_1_2"].C != 0 ? 4 : 0;
+			D["T31000_T_1_1_8"].C = D["T31000_T_1_1_9"].C != 0 ? 4 : 0;
+			D["T31000_T_1_1_12"].C = D["T31000_T_1_1_13"].C != 0 ? 4 : 0;
+			D["T31000_T_1_1_17"].C = D["T31000_T_1_1_18"].C != 0 ? 4 : 0;
+			D["T31000_T_1_1_21"].C = D["T31000_T_1_1_22"].C != 0 ? 4 : 0;
         }
     }
 }

@@ -10,9 +10,9 @@ namespace Hand.Fendevio.Shohi26 {
 	public class CalculateT06000 : ICalculate {
         public string FormName { get { return "T06000"; } }
         public void Calculate(DataManager D, EventArgs eventArgs_) {
-			D["T06000_T_1_1_1"].C = (decimal)(D["T06000_T_1_1_2"].C != 0 ? 4 : 0);
-			D["T06000_T_1_1_5"].C = (decimal)(D["T06000_T_1_1_6"].C != 0 ? 4 : 0);
-			D["T06000_T_1_1_9"].C = (decimal)(D["T06000_T_1_1_10"].C != 0 ? 4 : 0);
+			D["T06000_T_1_1_1"].C = D["T06000_T_1_1_2"].C != 0 ? 4 : 0;
+			D["T06000_T_1_1_5"].C = D["T06000_T_1_1_6"].C != 0 ? 4 : 0;
+			D["T06000_T_1_1_9"].C = D["T06000_T_1_1_10"].C != 0 ? 4 : 0;
         }
     }
 }

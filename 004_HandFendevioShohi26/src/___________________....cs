@@ -10,11 +10,11 @@ namespace Hand.Fendevio.Shohi26 {
 	public class CalculateT03002 : ICalculate {
         public string FormName { get { return "T03002"; } }
         public void Calculate(DataManager D, EventArgs eventArgs_) {
-			D["T03002_T_1_1_1"].C = (decimal)(D["T03002_T_1_1_2"].C != 0 ? 4 : 0);
-			D["T03002_T_1_1_5"].C = (decimal)(D["T03002_T_1_1_6"].C != 0 ? 4 : 0);
-			D["T03002_T_1_1_9"].C = (decimal)(D["T03002_T_1_1_10"].C != 0 ? 4 : 0);
-			D["T03002_T_1_1_13"].C = (decimal)(D["T03002_T_1_1_14"].C != 0 ? 4 : 0);
-			D["T03002_T_1_1_17"].C = (decimal)(D["T03002_T_1_1_18"].C != 0 ? 4 : 0);
+			D["T03002_T_1_1_1"].C = D["T03002_T_1_1_2"].C != 0 ? 4 : 0;
+			D["T03002_T_1_1_5"].C = D["T03002_T_1_1_6"].C != 0 ? 4 : 0;
+			D["T03002_T_1_1_9"].C = D["T03002_T_1_1_10"].C != 0 ? 4 : 0;
+			D["T03002_T_1_1_13"].C = D["T03002_T_1_1_14"].C != 0 ? 4 : 0;
+			D["T03002_T_1_1_17"].C = D["T03002_T_1_1_18"].C != 0 ? 4 : 0;
 			// Era codes match T01000 and T03000: 平成 4, 昭和 3, 大正 2, 明治 1, anything else 0.
 			switch (D["T03002_T_1_1_24"].S) {
 				case "平成":
@@ -69,8 +69,8 @@ namespace Hand.Fendevio.Shohi26 {
 				default:
 				D["T04000_T_3_1_2"].C = 0; break;
 			}
-			D["T04000_T_4_1_1"].C = (decimal)(D["T04000_T_4_1_2"].C != 0 ? 4 : 0);
-			D["T04000_T_4_1_5"].C = (decimal)(D["T04000_T_4_1_6"].C != 0 ? 4 : 0);
+			D["T04000_T_4_1_1"].C = D["T04000_T_4_1_2"].C != 0 ? 4 : 0;
+			D["T04000_T_4_1_5"].C = D["T04000_T_4_1_6"].C != 0 ? 4 : 0;
         }
     }
 }
