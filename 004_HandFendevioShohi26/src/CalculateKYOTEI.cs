@@ -16,7 +16,7 @@ namespace Hand.Fendevio.Shohi26
         public void Calculate(DataManager D, EventArgs eventArgs_)
         {
             // This form always fixes the filing-type code at 27.
-            D["X_SHINKOKUKBNkubunCD"].C = 27;
+            D["X_SHINKOKUKBNkubunCD"].C = (int)ShinkokuKubunCD.電子通報;
 
             if (D["K01000_T_1_1_28"].C == 0)
             {

@@ -161,7 +161,7 @@ namespace Hand.Fendevio.Shohi26
                 if ((eventArgs_ as DataItemEventArgs).fieldName.StartsWith("X_")) {
                     sFormName = "K01000";
 
-                    if (D["X_SHINKOKUKBNkubunCD"].I == 27)
+                    if (D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.電子通報)
                         sFormName = "KYOTEI";
                 }
                 else {
@@ -172,7 +172,7 @@ namespace Hand.Fendevio.Shohi26
                     if (sFormName == "K01000") {
                         sFormName = "K01000";
 
-                        if (D["X_SHINKOKUKBNkubunCD"].I == 27)
+                        if (D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.電子通報)
                             sFormName = "KYOTEI";
                     }
                     else if (sFormName == "M15000") {
@@ -193,7 +193,7 @@ namespace Hand.Fendevio.Shohi26
 
             // Rebuilt on every call because the return kind can change between calls; code 27
             // selects the interim sequence, anything else the final one.
-            SetCalculationOrder(D, D["X_SHINKOKUKBNkubunCD"].I == 27);
+            SetCalculationOrder(D, D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.電子通報);
 
             // int.MaxValue is the "no matching form" marker: the loop below then never runs.
             int i = int.MaxValue;
@@ -217,7 +217,7 @@ namespace Hand.Fendevio.Shohi26
         /// <summary>格納された順番に計算処理を一括実行</summary>
         public override void AllExecute(EventArgs eventArgs_)
         {
-            SetCalculationOrder(D, D["X_SHINKOKUKBNkubunCD"].I == 27);
+            SetCalculationOrder(D, D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.電子通報);
 
             foreach (ICalculate c in calculateOrder) {
                 c.Calculate(D, eventArgs_);
@@ -278,7 +278,7 @@ namespace Hand.Fendevio.Shohi26
         {
             // Static counterpart of the instance AllExecute; runs the whole selected order from
             // the first step with no form matching.
-            CalculateMain.SetCalculationOrder(D, D["X_SHINKOKUKBNkubunCD"].I == 27);
+            CalculateMain.SetCalculationOrder(D, D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.電子通報);
 
             foreach (Hand.Fendevio.Lambda.ICalculate c in CalculateMain.calculateOrder) {
                 c.Calculate(D, eventArgs_);
