@@ -184,8 +184,6 @@ namespace Hand.Fendevio.Shohi26
             }
             else if (eventArgs_ is DataColumnChangeEventArgs) {
                 sFormName = (eventArgs_ as DataColumnChangeEventArgs).Column.Table.TableName.Substring(0, 6);
-
-                string col = (eventArgs_ as DataColumnChangeEventArgs).Column.ColumnName;
             }
             else if (eventArgs_ is DataRowChangeEventArgs) {
                 sFormName = (eventArgs_ as DataRowChangeEventArgs).Row.Table.TableName.Substring(0, 6);
@@ -258,9 +256,7 @@ namespace Hand.Fendevio.Shohi26
         {
             // This form has no form-specific list names, so the result is always empty and
             // isDenshi_ is left unchanged.
-            string sReturn = string.Empty;
-
-            return sReturn;
+            return string.Empty;
         }
 
         /// <summary>リスト 削除後処理 (フォーム固有項目)</summary>
@@ -269,9 +265,7 @@ namespace Hand.Fendevio.Shohi26
         public static bool ListDeleteClickAfter(DataManager D, string fieldName_, string deleteItem_)
         {
             // There is no form-specific delete handling; always reports success.
-            bool isSucceed = true;
-
-            return isSucceed;
+            return true;
         }
 
         public static void AllExecute(Hand.Fendevio.Lambda.DataManager D, System.EventArgs eventArgs_)
