@@ -18,47 +18,47 @@ namespace Hand.Fendevio.Shohi26
 
         public void Calculate(DataManager D, EventArgs eventArgs_)
 		{
-			string toString;
+			string row;
             for (int i = 0; i <= 10; i++)
 			{
-                toString = Convert.ToString(1 + i);
-                if (D["M16000_T_1_" + toString + "_7"].C == new decimal(1))
+                row = Convert.ToString(1 + i);
+                if (D["M16000_T_1_" + row + "_7"].C == new decimal(1))
 				{
-                    SetFieldAttribute(D["M16000_T_1_" + toString + "_8"], FieldAttribute.AUTO);
-                    SetFieldAttribute(D["M16000_T_1_" + toString + "_9"], FieldAttribute.AUTO);
+                    SetFieldAttribute(D["M16000_T_1_" + row + "_8"], FieldAttribute.AUTO);
+                    SetFieldAttribute(D["M16000_T_1_" + row + "_9"], FieldAttribute.AUTO);
 				}
 				else
 				{
-                    SetFieldAttribute(D["M16000_T_1_" + toString + "_8"], FieldAttribute.NORMAL);
-                    SetFieldAttribute(D["M16000_T_1_" + toString + "_9"], FieldAttribute.NORMAL);
+                    SetFieldAttribute(D["M16000_T_1_" + row + "_8"], FieldAttribute.NORMAL);
+                    SetFieldAttribute(D["M16000_T_1_" + row + "_9"], FieldAttribute.NORMAL);
 				}
 			}
             for (int i = 0; i <= 10; i++)
 			{
-                toString = Convert.ToString(1 + i);
-                D["M16000_T_1_" + toString + "_1"].C = D["M15000_T_2_" + toString + "_2"].C;
-                D["M16000_T_1_" + toString + "_2"].C = D["M15000_T_2_" + toString + "_3"].C;
-                D["M16000_T_1_" + toString + "_3"].C = D["M15000_T_2_" + toString + "_4"].C;
-                D["M16000_T_1_" + toString + "_4"].C = D["M15000_T_2_" + toString + "_6"].C;
-                D["M16000_T_1_" + toString + "_5"].C = D["M15000_T_2_" + toString + "_7"].C;
-                D["M16000_T_1_" + toString + "_6"].C = D["M15000_T_2_" + toString + "_8"].C;
+                row = Convert.ToString(1 + i);
+                D["M16000_T_1_" + row + "_1"].C = D["M15000_T_2_" + row + "_2"].C;
+                D["M16000_T_1_" + row + "_2"].C = D["M15000_T_2_" + row + "_3"].C;
+                D["M16000_T_1_" + row + "_3"].C = D["M15000_T_2_" + row + "_4"].C;
+                D["M16000_T_1_" + row + "_4"].C = D["M15000_T_2_" + row + "_6"].C;
+                D["M16000_T_1_" + row + "_5"].C = D["M15000_T_2_" + row + "_7"].C;
+                D["M16000_T_1_" + row + "_6"].C = D["M15000_T_2_" + row + "_8"].C;
                 // The attribute check relies on the first loop having run: rows flagged 1 in
                 // column 7 are AUTO and keep whatever value they hold, so only NORMAL fields get
                 // the standard rate here.
-                if (D["M16000_T_1_" + toString + "_8"].A == FieldAttribute.NORMAL)
+                if (D["M16000_T_1_" + row + "_8"].A == FieldAttribute.NORMAL)
 				{
                     // Column 1 is the first figure copied from M15000, so a row counts as empty
                     // when that figure is zero; an empty row then gets 0 in column 8 instead of
                     // the S03000 value.
-                    D["M16000_T_1_" + toString + "_8"].C = (D["M16000_T_1_" + toString + "_1"].C != new decimal(0)) ? D["S03000_T_1_1_20"].C : new decimal(0);
+                    D["M16000_T_1_" + row + "_8"].C = (D["M16000_T_1_" + row + "_1"].C != new decimal(0)) ? D["S03000_T_1_1_20"].C : new decimal(0);
 				}
-                if (D["M16000_T_1_" + toString + "_9"].A == FieldAttribute.NORMAL)
+                if (D["M16000_T_1_" + row + "_9"].A == FieldAttribute.NORMAL)
 				{
-                    D["M16000_T_1_" + toString + "_9"].C = (D["M16000_T_1_" + toString + "_1"].C != new decimal(0)) ? D["S03000_T_1_1_21"].C : new decimal(0);
+                    D["M16000_T_1_" + row + "_9"].C = (D["M16000_T_1_" + row + "_1"].C != new decimal(0)) ? D["S03000_T_1_1_21"].C : new decimal(0);
 				}
                 // Column 10 sums columns 8 and 9 after both are final, whether they were kept or
                 // just assigned.
-                D["M16000_T_1_" + toString + "_10"].C = D["M16000_T_1_" + toString + "_8"].C + D["M16000_T_1_" + toString + "_9"].C;
+                D["M16000_T_1_" + row + "_10"].C = D["M16000_T_1_" + row + "_8"].C + D["M16000_T_1_" + row + "_9"].C;
 			}
             // Row 12 holds the column totals of rows 1 to 11, so it has to come after the loop has
             // filled every row.
