@@ -22,7 +22,7 @@ namespace Hand.Fendevio.Shohi26
             for (int i = 0; i <= 10; i++)
 			{
                 row = Convert.ToString(1 + i);
-                if (D["M16000_T_1_" + row + "_7"].C == new decimal(1))
+                if (D["M16000_T_1_" + row + "_7"].C == 1)
 				{
                     SetFieldAttribute(D["M16000_T_1_" + row + "_8"], FieldAttribute.AUTO);
                     SetFieldAttribute(D["M16000_T_1_" + row + "_9"], FieldAttribute.AUTO);
@@ -50,11 +50,11 @@ namespace Hand.Fendevio.Shohi26
                     // Column 1 is the first figure copied from M15000, so a row counts as empty
                     // when that figure is zero; an empty row then gets 0 in column 8 instead of
                     // the S03000 value.
-                    D["M16000_T_1_" + row + "_8"].C = (D["M16000_T_1_" + row + "_1"].C != new decimal(0)) ? D["S03000_T_1_1_20"].C : new decimal(0);
+                    D["M16000_T_1_" + row + "_8"].C = (D["M16000_T_1_" + row + "_1"].C != 0) ? D["S03000_T_1_1_20"].C : 0;
 				}
                 if (D["M16000_T_1_" + row + "_9"].A == FieldAttribute.NORMAL)
 				{
-                    D["M16000_T_1_" + row + "_9"].C = (D["M16000_T_1_" + row + "_1"].C != new decimal(0)) ? D["S03000_T_1_1_21"].C : new decimal(0);
+                    D["M16000_T_1_" + row + "_9"].C = (D["M16000_T_1_" + row + "_1"].C != 0) ? D["S03000_T_1_1_21"].C : 0;
 				}
                 // Column 10 sums columns 8 and 9 after both are final, whether they were kept or
                 // just assigned.
