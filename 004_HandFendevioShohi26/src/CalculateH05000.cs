@@ -69,7 +69,7 @@ namespace Hand.Fendevio.Shohi26
 			decimal F = Utility.NegativeToZero( D[ "M03000_T_2_3_17" ].C );
 
 			// フラグ
-			bool Flag_ = false;
+			bool isSingleCategory_ = false;
 
 			// Only the single-category branches and the 75% branches set these codes, so they are
 			// reset first. Otherwise a code from the previous run would remain.
@@ -79,8 +79,8 @@ namespace Hand.Fendevio.Shohi26
 			// A single-category rate applies only when exactly one of A, B, C, E, F is positive.
 			// They were clamped at zero, so "<= 0" here means zero. For example, with only B = 500
 			// and H05000_T_1_2_4 = 1234, the amount is floor(1234 × 0.8) = 987 and the code is 2.
-			// Any mix of categories leaves Flag_ false, which zeroes this amount and hands the
-			// work to sections (3) and (4).
+			// Any mix of categories leaves isSingleCategory_ false, which zeroes this amount and
+			// hands the work to sections (3) and (4).
 			if( A > 0 )
 			{
 				if( B <= 0 && C <= 0 && E<= 0 && F <= 0 )
@@ -89,7 +89,7 @@ namespace Hand.Fendevio.Shohi26
 					// and 0.5 go with A, B, C, E and F, and that pairing is reused in sections (3)
 					// and (4).
 					D[ "H05000_T_1_2_5" ].C = Utility.RoundDown( D[ "H05000_T_1_2_4" ].C * 0.9M , 0 );
-					Flag_ = true;
+					isSingleCategory_ = true;
 					D[ "H05000_T_2_1_1" ].C = 1;
 				}
 				else
@@ -102,7 +102,7 @@ namespace Hand.Fendevio.Shohi26
 				if( A <= 0 && C <= 0 && E <= 0 && F <= 0 )
 				{
 					D[ "H05000_T_1_2_5" ].C = Utility.RoundDown( D[ "H05000_T_1_2_4" ].C * 0.8M , 0 );
-					Flag_ = true;
+					isSingleCategory_ = true;
 					D[ "H05000_T_2_1_1" ].C = 2;
 				}
 				else
@@ -115,7 +115,7 @@ namespace Hand.Fendevio.Shohi26
 				if( A <= 0 && B <= 0 && E <= 0 && F <= 0 )
 				{
 					D[ "H05000_T_1_2_5" ].C = Utility.RoundDown( D[ "H05000_T_1_2_4" ].C * 0.7M , 0 );
-					Flag_ = true;
+					isSingleCategory_ = true;
 					D[ "H05000_T_2_1_1" ].C = 3;
 				}
 				else
@@ -128,7 +128,7 @@ namespace Hand.Fendevio.Shohi26
 				if( A <= 0 && B <= 0 && C <= 0 && F <= 0 )
 				{
 					D[ "H05000_T_1_2_5" ].C = Utility.RoundDown( D[ "H05000_T_1_2_4" ].C * 0.6M , 0 );
-					Flag_ = true;
+					isSingleCategory_ = true;
 					D[ "H05000_T_2_1_1" ].C = 4;
 				}
 				else
@@ -141,7 +141,7 @@ namespace Hand.Fendevio.Shohi26
 				if( A <= 0 && B <= 0 && C <= 0 && E <= 0 )
 				{
 					D[ "H05000_T_1_2_5" ].C = Utility.RoundDown( D[ "H05000_T_1_2_4" ].C * 0.5M , 0 );
-					Flag_ = true;
+					isSingleCategory_ = true;
 					D[ "H05000_T_2_1_1" ].C = 5;
 				}
 				else
@@ -156,15 +156,15 @@ namespace Hand.Fendevio.Shohi26
 
 			// （３）診療報酬点数から本体分を控除して算定した減額
 			// 請求点数(医科物件)
-			D[ "H05000_T_3_3_2" ].C = ( Flag_ == false ) ? A : 0;
+			D[ "H05000_T_3_3_2" ].C = ( isSingleCategory_ == false ) ? A : 0;
 			// 請求点数(医科医学管理)
-			D[ "H05000_T_3_3_3" ].C = ( Flag_ == false ) ? B : 0;
+			D[ "H05000_T_3_3_3" ].C = ( isSingleCategory_ == false ) ? B : 0;
 			// 請求点数(歯科物件)
-			D[ "H05000_T_3_3_4" ].C = ( Flag_ == false ) ? C : 0;
+			D[ "H05000_T_3_3_4" ].C = ( isSingleCategory_ == false ) ? C : 0;
 			// 請求点数(調剤)
-			D[ "H05000_T_3_3_5" ].C = ( Flag_ == false ) ? E : 0;
+			D[ "H05000_T_3_3_5" ].C = ( isSingleCategory_ == false ) ? E : 0;
 			// 請求点数(施術)
-			D[ "H05000_T_3_3_6" ].C = ( Flag_ == false ) ? F : 0;
+			D[ "H05000_T_3_3_6" ].C = ( isSingleCategory_ == false ) ? F : 0;
 			// 請求点数(合計)
 			D[ "H05000_T_3_3_1" ].C = D[ "H05000_T_3_3_2" ].C + D[ "H05000_T_3_3_3" ].C + D[ "H05000_T_3_3_4" ].C + D[ "H05000_T_3_3_5" ].C + D[ "H05000_T_3_3_6" ].C;
 			// ％(医科物件)
@@ -178,15 +178,15 @@ namespace Hand.Fendevio.Shohi26
 			// ％(施術)
 			D[ "H05000_T_3_4_5" ].C = ( D[ "H05000_T_3_3_1" ].C != 0 ) ? Utility.RoundDown( ( D[ "H05000_T_3_3_6" ].C / D[ "H05000_T_3_3_1" ].C ) * 100 , -1 ) : 0;
 			// 請求点数の数量(医科物件)
-			D[ "H05000_T_3_6_2" ].C = ( Flag_ == false ) ? Utility.NegativeToZero( Math.Floor( A * 0.063M ) ) : 0;
+			D[ "H05000_T_3_6_2" ].C = ( isSingleCategory_ == false ) ? Utility.NegativeToZero( Math.Floor( A * 0.063M ) ) : 0;
 			// 請求点数の数量(医科医学管理)
-			D[ "H05000_T_3_6_3" ].C = ( Flag_ == false ) ? Utility.NegativeToZero( Math.Floor( B * 0.063M ) ) : 0;
+			D[ "H05000_T_3_6_3" ].C = ( isSingleCategory_ == false ) ? Utility.NegativeToZero( Math.Floor( B * 0.063M ) ) : 0;
 			// 請求点数の数量(歯科物件)
-			D[ "H05000_T_3_6_4" ].C = ( Flag_ == false ) ? Utility.NegativeToZero( Math.Floor( C * 0.063M ) ) : 0;
+			D[ "H05000_T_3_6_4" ].C = ( isSingleCategory_ == false ) ? Utility.NegativeToZero( Math.Floor( C * 0.063M ) ) : 0;
 			// 請求点数の数量(調剤)
-			D[ "H05000_T_3_6_5" ].C = ( Flag_ == false ) ? Utility.NegativeToZero( Math.Floor( E * 0.063M ) ) : 0;
+			D[ "H05000_T_3_6_5" ].C = ( isSingleCategory_ == false ) ? Utility.NegativeToZero( Math.Floor( E * 0.063M ) ) : 0;
 			// 請求点数の数量(施術)
-			D[ "H05000_T_3_6_6" ].C = ( Flag_ == false ) ? Utility.NegativeToZero( Math.Floor( F * 0.063M ) ) : 0;
+			D[ "H05000_T_3_6_6" ].C = ( isSingleCategory_ == false ) ? Utility.NegativeToZero( Math.Floor( F * 0.063M ) ) : 0;
 			// 請求点数の数量(合計)
 			D[ "H05000_T_3_6_1" ].C = D[ "H05000_T_3_6_2" ].C + D[ "H05000_T_3_6_3" ].C + D[ "H05000_T_3_6_4" ].C + D[ "H05000_T_3_6_5" ].C + D[ "H05000_T_3_6_6" ].C;
 
@@ -200,14 +200,14 @@ namespace Hand.Fendevio.Shohi26
 			if( D[ "H05000_T_3_6_1" ].C != 0 )
 			{
 				// 返戻額(医科物件を優先して控除)
-				D[ "H05000_T_4_2_1" ].C = ( Flag_ == false ) ? Utility.RoundDown( D[ "H05000_T_1_2_4" ].C * Sum / D[ "H05000_T_3_6_1" ].C,0 ) : 0;
+				D[ "H05000_T_4_2_1" ].C = ( isSingleCategory_ == false ) ? Utility.RoundDown( D[ "H05000_T_1_2_4" ].C * Sum / D[ "H05000_T_3_6_1" ].C,0 ) : 0;
 			}
 			else
 			{
 				D[ "H05000_T_4_2_1" ].C = 0;
 			}
 			// 返戻額(100分の75以上の項目から控除)-1
-			if( Flag_ == false )
+			if( isSingleCategory_ == false )
 			{
 				// The true shares of one total add up to 100, so at most one category can reach
 				// 75. The order of this chain only sets which rate goes with which code.
@@ -246,7 +246,7 @@ namespace Hand.Fendevio.Shohi26
 				D[ "H05000_T_4_2_2" ].C = 0;
 			}
 			// 返戻額（医科別掲＋１００分の７５以上項目１００％減額請求項目を優先して控除）-①
-			if( Flag_ == false )
+			if( isSingleCategory_ == false )
 			{
 				// Pair ① (A and B) applies only when both are nonzero, together they make at least
 				// 75% of the total, and, per the next check, some other category is nonzero. This
@@ -279,7 +279,7 @@ namespace Hand.Fendevio.Shohi26
 				D[ "H05000_T_4_2_3" ].C = 0;
 			}
 			// 返戻額（医科別掲＋１００分の７５以上項目１００％減額請求項目を優先して控除）-②
-			if( Flag_ == false )
+			if( isSingleCategory_ == false )
 			{
 				// Pairs ② to ⑩ repeat the same rule for each remaining pair of categories. They
 				// write H05000_T_4_2_4 to H05000_T_4_2_12 in order, always pricing the
@@ -306,7 +306,7 @@ namespace Hand.Fendevio.Shohi26
 				D[ "H05000_T_4_2_4" ].C = 0;
 			}
 			// 返戻額（医科別掲＋１００分の７５以上項目１００％減額請求項目を優先して控除）-③
-			if( Flag_ == false )
+			if( isSingleCategory_ == false )
 			{
 				if( D[ "H05000_T_3_3_2" ].C != 0 && D[ "H05000_T_3_3_5" ].C != 0 && D[ "H05000_T_3_3_1" ].C != 0 && ( ( D[ "H05000_T_3_3_2" ].C + D[ "H05000_T_3_3_5" ].C ) / D[ "H05000_T_3_3_1" ].C >= 0.75M ) )
 				{
@@ -330,7 +330,7 @@ namespace Hand.Fendevio.Shohi26
 				D[ "H05000_T_4_2_5" ].C = 0;
 			}
 			// 返戻額（医科別掲＋１００分の７５以上項目１００％減額請求項目を優先して控除）-④
-			if( Flag_ == false )
+			if( isSingleCategory_ == false )
 			{
 				if( D[ "H05000_T_3_3_2" ].C != 0 && D[ "H05000_T_3_3_6" ].C != 0 && D[ "H05000_T_3_3_1" ].C != 0 && ( ( D[ "H05000_T_3_3_2" ].C + D[ "H05000_T_3_3_6" ].C ) / D[ "H05000_T_3_3_1" ].C >= 0.75M ) )
 				{
@@ -354,7 +354,7 @@ namespace Hand.Fendevio.Shohi26
 				D[ "H05000_T_4_2_6" ].C = 0;
 			}
 			// 返戻額（医科別掲＋１００分の７５以上項目１００％減額請求項目を優先して控除）-⑤
-			if( Flag_ == false )
+			if( isSingleCategory_ == false )
 			{
 				if( D[ "H05000_T_3_3_3" ].C != 0 && D[ "H05000_T_3_3_4" ].C != 0 && D[ "H05000_T_3_3_1" ].C != 0 && ( ( D[ "H05000_T_3_3_3" ].C + D[ "H05000_T_3_3_4" ].C ) / D[ "H05000_T_3_3_1" ].C >= 0.75M ) )
 				{
@@ -378,7 +378,7 @@ namespace Hand.Fendevio.Shohi26
 				D[ "H05000_T_4_2_7" ].C = 0;
 			}
 			// 返戻額（医科別掲＋１００分の７５以上項目１００％減額請求項目を優先して控除）-⑥
-			if( Flag_ == false )
+			if( isSingleCategory_ == false )
 			{
 				if( D[ "H05000_T_3_3_3" ].C != 0 && D[ "H05000_T_3_3_5" ].C != 0 && D[ "H05000_T_3_3_1" ].C != 0 && ( ( D[ "H05000_T_3_3_3" ].C + D[ "H05000_T_3_3_5" ].C ) / D[ "H05000_T_3_3_1" ].C >= 0.75M ) )
 				{
@@ -402,7 +402,7 @@ namespace Hand.Fendevio.Shohi26
 				D[ "H05000_T_4_2_8" ].C = 0;
 			}
 			// 返戻額（医科別掲＋１００分の７５以上項目１００％減額請求項目を優先して控除）-⑦
-			if( Flag_ == false )
+			if( isSingleCategory_ == false )
 			{
 				if( D[ "H05000_T_3_3_3" ].C != 0 && D[ "H05000_T_3_3_6" ].C != 0 && D[ "H05000_T_3_3_1" ].C != 0 && ( ( D[ "H05000_T_3_3_3" ].C + D[ "H05000_T_3_3_6" ].C ) / D[ "H05000_T_3_3_1" ].C >= 0.75M ) )
 				{
@@ -426,7 +426,7 @@ namespace Hand.Fendevio.Shohi26
 				D[ "H05000_T_4_2_9" ].C = 0;
 			}
 			// 返戻額（医科別掲＋１００分の７５以上項目１００％減額請求項目を優先して控除）-⑧
-			if( Flag_ == false )
+			if( isSingleCategory_ == false )
 			{
 				if( D[ "H05000_T_3_3_4" ].C != 0 && D[ "H05000_T_3_3_5" ].C != 0 && D[ "H05000_T_3_3_1" ].C != 0 && ( ( D[ "H05000_T_3_3_4" ].C + D[ "H05000_T_3_3_5" ].C ) / D[ "H05000_T_3_3_1" ].C >= 0.75M ) )
 				{
@@ -450,7 +450,7 @@ namespace Hand.Fendevio.Shohi26
 				D[ "H05000_T_4_2_10" ].C = 0;
 			}
 			// 返戻額（医科別掲＋１００分の７５以上項目１００％減額請求項目を優先して控除）-⑨
-			if( Flag_ == false )
+			if( isSingleCategory_ == false )
 			{
 				if( D[ "H05000_T_3_3_4" ].C != 0 && D[ "H05000_T_3_3_6" ].C != 0 && D[ "H05000_T_3_3_1" ].C != 0 && ( ( D[ "H05000_T_3_3_4" ].C + D[ "H05000_T_3_3_6" ].C ) / D[ "H05000_T_3_3_1" ].C >= 0.75M ) )
 				{
@@ -474,7 +474,7 @@ namespace Hand.Fendevio.Shohi26
 				D[ "H05000_T_4_2_11" ].C = 0;
 			}
 			// 返戻額（医科別掲＋１００分の７５以上項目１００％減額請求項目を優先して控除）-⑩
-			if( Flag_ == false )
+			if( isSingleCategory_ == false )
 			{
 				if( D[ "H05000_T_3_3_5" ].C != 0 && D[ "H05000_T_3_3_6" ].C != 0 && D[ "H05000_T_3_3_1" ].C != 0 && ( ( D[ "H05000_T_3_3_5" ].C + D[ "H05000_T_3_3_6" ].C ) / D[ "H05000_T_3_3_1" ].C >= 0.75M ) )
 				{
