@@ -29,7 +29,7 @@ namespace Hand.Fendevio.Shohi26
 			//計算式
 
 
-			decimal w = 0;
+			decimal share = 0;
 
 			// When this flag is 1, the per-column weighted rows become NoInput. Otherwise they
 			// become Protect. Either way they are overwritten by the computed values further down,
@@ -249,19 +249,19 @@ namespace Hand.Fendevio.Shohi26
 				// The share is the column divided by the total, times 100, rounded down with -1 as
 				// the digit argument. The later >= 75 comparisons rely on this rounded value, not
 				// the exact ratio.
-				w = Utility.RoundDown(D["H05200_T_3_1_2"].C / D["H05200_T_3_1_1"].C * 100, -1);
+				share = Utility.RoundDown(D["H05200_T_3_1_2"].C / D["H05200_T_3_1_1"].C * 100, -1);
 				// A share can exceed 100 because the total is clamped at zero by NegativeToZero
 				// while one column can be larger than it when another column is negative. The cap
 				// keeps the >= 75 checks working on a 0–100 scale.
-				D["H05200_T_3_2_1"].C = w > 100 ? 100 : w;
-				w = Utility.RoundDown(D["H05200_T_3_1_3"].C / D["H05200_T_3_1_1"].C * 100, -1);
-				D["H05200_T_3_2_2"].C = w > 100 ? 100 : w;
-				w = Utility.RoundDown(D["H05200_T_3_1_4"].C / D["H05200_T_3_1_1"].C * 100, -1);
-				D["H05200_T_3_2_3"].C = w > 100 ? 100 : w;
-				w = Utility.RoundDown(D["H05200_T_3_1_5"].C / D["H05200_T_3_1_1"].C * 100, -1);
-				D["H05200_T_3_2_4"].C = w > 100 ? 100 : w;
-				w = Utility.RoundDown(D["H05200_T_3_1_6"].C / D["H05200_T_3_1_1"].C * 100, -1);
-				D["H05200_T_3_2_5"].C = w > 100 ? 100 : w;
+				D["H05200_T_3_2_1"].C = share > 100 ? 100 : share;
+				share = Utility.RoundDown(D["H05200_T_3_1_3"].C / D["H05200_T_3_1_1"].C * 100, -1);
+				D["H05200_T_3_2_2"].C = share > 100 ? 100 : share;
+				share = Utility.RoundDown(D["H05200_T_3_1_4"].C / D["H05200_T_3_1_1"].C * 100, -1);
+				D["H05200_T_3_2_3"].C = share > 100 ? 100 : share;
+				share = Utility.RoundDown(D["H05200_T_3_1_5"].C / D["H05200_T_3_1_1"].C * 100, -1);
+				D["H05200_T_3_2_4"].C = share > 100 ? 100 : share;
+				share = Utility.RoundDown(D["H05200_T_3_1_6"].C / D["H05200_T_3_1_1"].C * 100, -1);
+				D["H05200_T_3_2_5"].C = share > 100 ? 100 : share;
 			}
 			else
 			{
