@@ -13,7 +13,7 @@ namespace Hand.Fendevio.Shohi26
         /// </summary>
         public void Calculate(DataManager D, EventArgs eventArgs_)
         {
-            decimal wk_minus;
+            decimal wk_share;
 
             // K01000_T_1_1_27 equal to 1 selects simplified taxation; every other value takes the
             // standard branch. The same test is repeated throughout the method and each copy must
@@ -201,8 +201,8 @@ namespace Hand.Fendevio.Shohi26
             {
                 // The ratio in percent is rounded with RoundDown at -1 and then capped at 100.
                 // Both parts are clamped at 0 first, so a negative input gives a ratio of 0.
-                wk_minus = Utility.RoundDown(Utility.NegativeToZero(D["M03000_T_2_3_1"].C + D["M03000_T_2_3_2"].C + D["M03000_T_2_3_13"].C) / Utility.NegativeToZero(D["M03000_T_2_3_11"].C + D["M03000_T_2_3_12"].C + D["M03000_T_2_3_18"].C) * 100, -1);
-                D["S02000_T_4_2_1"].C = (wk_minus > 100) ? 100 : wk_minus;
+                wk_share = Utility.RoundDown(Utility.NegativeToZero(D["M03000_T_2_3_1"].C + D["M03000_T_2_3_2"].C + D["M03000_T_2_3_13"].C) / Utility.NegativeToZero(D["M03000_T_2_3_11"].C + D["M03000_T_2_3_12"].C + D["M03000_T_2_3_18"].C) * 100, -1);
+                D["S02000_T_4_2_1"].C = (wk_share > 100) ? 100 : wk_share;
             }
             else
             {
@@ -211,8 +211,8 @@ namespace Hand.Fendevio.Shohi26
 
             if (Utility.NegativeToZero(D["M03000_T_2_3_11"].C + D["M03000_T_2_3_12"].C + D["M03000_T_2_3_18"].C) != 0)
             {
-                wk_minus = Utility.RoundDown(Utility.NegativeToZero(D["M03000_T_2_3_3"].C + D["M03000_T_2_3_4"].C + D["M03000_T_2_3_14"].C) / Utility.NegativeToZero(D["M03000_T_2_3_11"].C + D["M03000_T_2_3_12"].C + D["M03000_T_2_3_18"].C) * 100, -1);
-                D["S02000_T_4_2_2"].C = (wk_minus > 100) ? 100 : wk_minus;
+                wk_share = Utility.RoundDown(Utility.NegativeToZero(D["M03000_T_2_3_3"].C + D["M03000_T_2_3_4"].C + D["M03000_T_2_3_14"].C) / Utility.NegativeToZero(D["M03000_T_2_3_11"].C + D["M03000_T_2_3_12"].C + D["M03000_T_2_3_18"].C) * 100, -1);
+                D["S02000_T_4_2_2"].C = (wk_share > 100) ? 100 : wk_share;
             }
             else
             {
@@ -221,8 +221,8 @@ namespace Hand.Fendevio.Shohi26
 
             if (Utility.NegativeToZero(D["M03000_T_2_3_11"].C + D["M03000_T_2_3_12"].C + D["M03000_T_2_3_18"].C) != 0)
             {
-                wk_minus = Utility.RoundDown(Utility.NegativeToZero(D["M03000_T_2_3_5"].C + D["M03000_T_2_3_6"].C + D["M03000_T_2_3_15"].C) / Utility.NegativeToZero(D["M03000_T_2_3_11"].C + D["M03000_T_2_3_12"].C + D["M03000_T_2_3_18"].C) * 100, -1);
-                D["S02000_T_4_2_3"].C = (wk_minus > 100) ? 100 : wk_minus;
+                wk_share = Utility.RoundDown(Utility.NegativeToZero(D["M03000_T_2_3_5"].C + D["M03000_T_2_3_6"].C + D["M03000_T_2_3_15"].C) / Utility.NegativeToZero(D["M03000_T_2_3_11"].C + D["M03000_T_2_3_12"].C + D["M03000_T_2_3_18"].C) * 100, -1);
+                D["S02000_T_4_2_3"].C = (wk_share > 100) ? 100 : wk_share;
             }
             else
             {
@@ -231,8 +231,8 @@ namespace Hand.Fendevio.Shohi26
 
             if (Utility.NegativeToZero(D["M03000_T_2_3_11"].C + D["M03000_T_2_3_12"].C + D["M03000_T_2_3_18"].C) != 0)
             {
-                wk_minus = Utility.RoundDown(Utility.NegativeToZero(D["M03000_T_2_3_7"].C + D["M03000_T_2_3_8"].C + D["M03000_T_2_3_16"].C) / Utility.NegativeToZero(D["M03000_T_2_3_11"].C + D["M03000_T_2_3_12"].C + D["M03000_T_2_3_18"].C) * 100, -1);
-                D["S02000_T_4_2_4"].C = (wk_minus > 100) ? 100 : wk_minus;
+                wk_share = Utility.RoundDown(Utility.NegativeToZero(D["M03000_T_2_3_7"].C + D["M03000_T_2_3_8"].C + D["M03000_T_2_3_16"].C) / Utility.NegativeToZero(D["M03000_T_2_3_11"].C + D["M03000_T_2_3_12"].C + D["M03000_T_2_3_18"].C) * 100, -1);
+                D["S02000_T_4_2_4"].C = (wk_share > 100) ? 100 : wk_share;
             }
             else
             {
@@ -241,8 +241,8 @@ namespace Hand.Fendevio.Shohi26
 
             if (Utility.NegativeToZero(D["M03000_T_2_3_11"].C + D["M03000_T_2_3_12"].C + D["M03000_T_2_3_18"].C) != 0)
             {
-                wk_minus = Utility.RoundDown(Utility.NegativeToZero(D["M03000_T_2_3_9"].C + D["M03000_T_2_3_10"].C + D["M03000_T_2_3_17"].C) / Utility.NegativeToZero(D["M03000_T_2_3_11"].C + D["M03000_T_2_3_12"].C + D["M03000_T_2_3_18"].C) * 100, -1);
-                D["S02000_T_4_2_5"].C = (wk_minus > 100) ? 100 : wk_minus;
+                wk_share = Utility.RoundDown(Utility.NegativeToZero(D["M03000_T_2_3_9"].C + D["M03000_T_2_3_10"].C + D["M03000_T_2_3_17"].C) / Utility.NegativeToZero(D["M03000_T_2_3_11"].C + D["M03000_T_2_3_12"].C + D["M03000_T_2_3_18"].C) * 100, -1);
+                D["S02000_T_4_2_5"].C = (wk_share > 100) ? 100 : wk_share;
             }
             else
             {
