@@ -161,13 +161,13 @@ namespace Hand.Fendevio.Shohi26
         /// </summary>
         private decimal MathAlpha(DataManager D_)
         {
-            decimal MathAlpha = D_["H02000_T_1_2_1"].C + D_["H02000_T_1_3_2"].C;
+            decimal amount_ = D_["H02000_T_1_2_1"].C + D_["H02000_T_1_3_2"].C;
             // A 12-month period skips the division, so no rounding is applied to it.
             if (D_["K01000_T_1_1_35"].C != 12)
             {
-                MathAlpha = (Utility.CalcDivision(MathAlpha, D_["K01000_T_1_1_35"].C)).RoundDown(0) * 12.0m;
+                amount_ = (Utility.CalcDivision(amount_, D_["K01000_T_1_1_35"].C)).RoundDown(0) * 12.0m;
             }
-            return MathAlpha;
+            return amount_;
         }
     }
 }
