@@ -98,9 +98,9 @@ namespace Hand.Fendevio.Shohi26
             if(D["X_TYUKANKIKANTOmm"].A != FieldAttribute.Input) D["X_TYUKANKIKANTOmm"].C=0;
             if(D["X_TYUKANKIKANTOdd"].A != FieldAttribute.Input) D["X_TYUKANKIKANTOdd"].C=0;
 
-            D["X_TYUKANKIKANFROMera"].C = D["X_TYUKANKIKANFROMyy"].C != 0 ? 4 : 0; ;
-            D["X_TYUKANKIKANTOera"].C = D["X_TYUKANKIKANTOyy"].C != 0 ? 4 : 0; ;
-            D["X_TEISYUTSUDAYera"].C = D["X_TEISYUTSUDAYyy"].C != 0 ? 4 : 0; ;
+            D["X_TYUKANKIKANFROMera"].C = D["X_TYUKANKIKANFROMyy"].C != 0 ? 4 : 0;
+            D["X_TYUKANKIKANTOera"].C = D["X_TYUKANKIKANTOyy"].C != 0 ? 4 : 0;
+            D["X_TEISYUTSUDAYera"].C = D["X_TEISYUTSUDAYyy"].C != 0 ? 4 : 0;
             
             // The day after the period end: December 31 rolls the year forward, a month-end rolls
             // to the 1st of the next month, and any other day just adds 1.
