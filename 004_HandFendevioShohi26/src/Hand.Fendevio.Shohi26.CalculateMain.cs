@@ -161,7 +161,7 @@ namespace Hand.Fendevio.Shohi26
                 if ((eventArgs_ as DataItemEventArgs).fieldName.StartsWith("X_")) {
                     sFormName = "K01000";
 
-                    if (D["X_SHINKOKUKBNkubunCD"].I == 27)
+                    if (D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.電子通報)
                         sFormName = "KYOTEI";
                 }
                 else {
@@ -172,7 +172,7 @@ namespace Hand.Fendevio.Shohi26
                     if (sFormName == "K01000") {
                         sFormName = "K01000";
 
-                        if (D["X_SHINKOKUKBNkubunCD"].I == 27)
+                        if (D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.電子通報)
                             sFormName = "KYOTEI";
                     }
                     else if (sFormName == "M15000") {
@@ -184,8 +184,6 @@ namespace Hand.Fendevio.Shohi26
             }
             else if (eventArgs_ is DataColumnChangeEventArgs) {
                 sFormName = (eventArgs_ as DataColumnChangeEventArgs).Column.Table.TableName.Substring(0, 6);
-
-                string col = (eventArgs_ as DataColumnChangeEventArgs).Column.ColumnName;
             }
             else if (eventArgs_ is DataRowChangeEventArgs) {
                 sFormName = (eventArgs_ as DataRowChangeEventArgs).Row.Table.TableName.Substring(0, 6);
@@ -193,7 +191,7 @@ namespace Hand.Fendevio.Shohi26
 
             // Rebuilt on every call because the return kind can change between calls; code 27
             // selects the interim sequence, anything else the final one.
-            SetCalculationOrder(D, D["X_SHINKOKUKBNkubunCD"].I == 27);
+            SetCalculationOrder(D, D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.電子通報);
 
             // int.MaxValue is the "no matching form" marker: the loop below then never runs.
             int i = int.MaxValue;
@@ -217,7 +215,7 @@ namespace Hand.Fendevio.Shohi26
         /// <summary>格納された順番に計算処理を一括実行</summary>
         public override void AllExecute(EventArgs eventArgs_)
         {
-            SetCalculationOrder(D, D["X_SHINKOKUKBNkubunCD"].I == 27);
+            SetCalculationOrder(D, D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.電子通報);
 
             foreach (ICalculate c in calculateOrder) {
                 c.Calculate(D, eventArgs_);
@@ -258,9 +256,7 @@ namespace Hand.Fendevio.Shohi26
         {
             // This form has no form-specific list names, so the result is always empty and
             // isDenshi_ is left unchanged.
-            string sReturn = string.Empty;
-
-            return sReturn;
+            return string.Empty;
         }
 
         /// <summary>リスト 削除後処理 (フォーム固有項目)</summary>
@@ -269,16 +265,14 @@ namespace Hand.Fendevio.Shohi26
         public static bool ListDeleteClickAfter(DataManager D, string fieldName_, string deleteItem_)
         {
             // There is no form-specific delete handling; always reports success.
-            bool isSucceed = true;
-
-            return isSucceed;
+            return true;
         }
 
         public static void AllExecute(Hand.Fendevio.Lambda.DataManager D, System.EventArgs eventArgs_)
         {
             // Static counterpart of the instance AllExecute; runs the whole selected order from
             // the first step with no form matching.
-            CalculateMain.SetCalculationOrder(D, D["X_SHINKOKUKBNkubunCD"].I == 27);
+            CalculateMain.SetCalculationOrder(D, D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.電子通報);
 
             foreach (Hand.Fendevio.Lambda.ICalculate c in CalculateMain.calculateOrder) {
                 c.Calculate(D, eventArgs_);
