@@ -2447,23 +2447,23 @@ namespace Hand.Fendevio.Shohi26
                 // first step counts whole months between the two year/month pairs and ignores
                 // days. For example, FROM 2014/04/10 and TO 2015/03/09 give (2015 - 2014) * 12 +
                 // (3 - 4) = 11.
-                decimal DaysOfTenThousandDeduction = (D["X_KAZEIKIKANTOyy"].C - D["X_KAZEIKIKANFROMyy"].C) * 12.0M + (D["X_KAZEIKIKANTOmm"].C - D["X_KAZEIKIKANFROMmm"].C);
+                decimal MonthCount = (D["X_KAZEIKIKANTOyy"].C - D["X_KAZEIKIKANFROMyy"].C) * 12.0M + (D["X_KAZEIKIKANTOmm"].C - D["X_KAZEIKIKANFROMmm"].C);
                 // Adds one month when the TO day is on or after the FROM day, so a span ending on
                 // or past the matching day counts that month. In the example above, 09 is less
                 // than 10, so nothing is added and the count stays 11; with TO 2015/03/31 it
                 // becomes 12. A TO date earlier than the FROM date gives a negative count at this
                 // point, before Utility.NegativeToZero is applied. A FROM day of 0 always passes
                 // the test and adds one.
-                DaysOfTenThousandDeduction = Utility.NegativeToZero(DaysOfTenThousandDeduction + (D["X_KAZEIKIKANTOdd"].C >= D["X_KAZEIKIKANFROMdd"].C ? 1 : 0));
+                MonthCount = Utility.NegativeToZero(MonthCount + (D["X_KAZEIKIKANTOdd"].C >= D["X_KAZEIKIKANFROMdd"].C ? 1 : 0));
                 // Caps the count at 12. For example, 2014/01/01 to 2015/06/30 gives 17 + 1 = 18,
                 // which is stored as 12. The cap runs after the extra month is added, so no result
                 // above 12 reaches K01000_T_1_1_35.
-                DaysOfTenThousandDeduction = DaysOfTenThousandDeduction > 12 ? 12 : DaysOfTenThousandDeduction;
+                MonthCount = MonthCount > 12 ? 12 : MonthCount;
                 // A TO day that reads as 0 forces the month count to 0, whatever the years and
                 // months hold. Only the TO day is tested, so a FROM day of 0 still produces a
                 // count. K01000_T_1_1_35 is the divisor used at 2367, and it is written before the
                 // "要"/"非" decision below.
-                D["K01000_T_1_1_35"].C = (D["X_KAZEIKIKANTOdd"].C == 0) ? 0 : DaysOfTenThousandDeduction;
+                D["K01000_T_1_1_35"].C = (D["X_KAZEIKIKANTOdd"].C == 0) ? 0 : MonthCount;
 
                 // When K01000_T_1_1_31 is 0, the result is "非" without looking at any amount.
                 // PreExecute sets this field to "1" at 2336.
