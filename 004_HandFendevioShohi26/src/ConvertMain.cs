@@ -167,7 +167,7 @@ namespace Hand.Fendevio.Shohi26
                 {
                     // Version 1.0 files of the 2014 edition get their menu refreshed and both
                     // flags set to "1".
-                    if (D.FileEdition == ((int)2014).ToString())
+                    if (D.FileEdition == "2014")
                     {
                         MenuSet(D, UtilityShohi.GetShinkokuKubun(D) == ShinkokuKubunCD.電子通報);
                         D["KZKIHO_T_1_1_11"].SS = "1";
