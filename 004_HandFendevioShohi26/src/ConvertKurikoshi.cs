@@ -44,7 +44,7 @@ namespace Hand.Fendevio.Shohi26 {
 				}
 
 				// Ｓ２は、別表受け渡し１０が“課税売上割合３の出力あり”を選択した時のみ出力とする仕様へ変更の為、課税税売上合計を取得するフィールドを配置
-				if (D["X_SHINKOKUKBNkubunCD"].C != 27) {
+				if (D["X_SHINKOKUKBNkubunCD"].C != (int)ShinkokuKubunCD.電子通報) {
 					D.DeleteField("S02000_T_1_1_10");
 					D.DeleteField("S02000_T_2_1_5");
 				} else {
@@ -612,7 +612,7 @@ namespace Hand.Fendevio.Shohi26 {
 				D.DeleteField("S01000_T_1_1_2");
 				D.DeleteField("S01000_T_1_1_6");
 				// Ｓ１も同様
-				if (D["X_SHINKOKUKBNkubunCD"].C != 27) {
+				if (D["X_SHINKOKUKBNkubunCD"].C != (int)ShinkokuKubunCD.電子通報) {
 					D.DeleteField("S01000_T_1_1_10");
 					D.DeleteField("S01000_T_2_1_5");
 				} else {

@@ -28,7 +28,7 @@ namespace Hand.Fendevio.Shohi26
                 // Written unconditionally. The checks at 561 and 575 compare this same field, read
                 // through C, against 27, so which S01000 and S02000 fields survive depends on this
                 // assignment running before them.
-                D["X_SHINKOKUKBNkubunCD"].I = 27;
+                D["X_SHINKOKUKBNkubunCD"].I = (int)ShinkokuKubunCD.電子通報;
 
                 #endregion
                 #region X_TEISYUTSUDAY
@@ -605,7 +605,7 @@ namespace Hand.Fendevio.Shohi26
                 D.DeleteField("S01000_T_1_1_6");
                 // Reads the field set at 22. When it equals 27, S01000_T_1_1_10 and S01000_T_2_1_5
                 // are kept and filled from M16000 row 12; otherwise both are deleted.
-                if (D["X_SHINKOKUKBNkubunCD"].C != 27)
+                if (D["X_SHINKOKUKBNkubunCD"].C != (int)ShinkokuKubunCD.電子通報)
                 {
                     D.DeleteField("S01000_T_1_1_10");
                     D.DeleteField("S01000_T_2_1_5");
@@ -625,7 +625,7 @@ namespace Hand.Fendevio.Shohi26
                 // Unlike the S01000 block, this has no else branch. When the code equals 27,
                 // S02000_T_1_1_10 and S02000_T_2_1_5 keep their saved values and are not filled
                 // from M16000.
-                if (D["X_SHINKOKUKBNkubunCD"].C != 27)
+                if (D["X_SHINKOKUKBNkubunCD"].C != (int)ShinkokuKubunCD.電子通報)
                 {
                     D.DeleteField("S02000_T_1_1_10");
                     D.DeleteField("S02000_T_2_1_5");
