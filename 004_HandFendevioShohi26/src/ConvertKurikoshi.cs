@@ -20,18 +20,18 @@ namespace Hand.Fendevio.Shohi26 {
 				D["K01000_T_1_1_14"].SS = "0";	// 課税取引金額計算表による計算を行うかの初期化
 
 				// 課税期間
-				D["X_KAZEIKIKANFROMyy"].SS = ((D["X_SHINKOKUKBNkubunCD"].C == 1) || (D["X_SHINKOKUKBNkubunCD"].C == 3)) ? Convert.ToString(D["K01000_T_2_1_1"].C) : D["X_KAZEIKIKANFROMyy"].S;
+				D["X_KAZEIKIKANFROMyy"].SS = ((D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei) || (D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei_Syuusei)) ? Convert.ToString(D["K01000_T_2_1_1"].C) : D["X_KAZEIKIKANFROMyy"].S;
 				// For codes 1 and 3, each period part is taken from the K01000_T_2_1_1 to _6
 				// numeric fields. Example: _2_1_4 = 5 gives "5", with no zero padding. For other
 				// codes the field is written back with its own value.
-				D["X_KAZEIKIKANFROMmm"].SS = ((D["X_SHINKOKUKBNkubunCD"].C == 1) || (D["X_SHINKOKUKBNkubunCD"].C == 3)) ? Convert.ToString(D["K01000_T_2_1_2"].C) : D["X_KAZEIKIKANFROMmm"].S;
-				D["X_KAZEIKIKANFROMdd"].SS = ((D["X_SHINKOKUKBNkubunCD"].C == 1) || (D["X_SHINKOKUKBNkubunCD"].C == 3)) ? Convert.ToString(D["K01000_T_2_1_3"].C) : D["X_KAZEIKIKANFROMdd"].S;
-				D["X_KAZEIKIKANTOyy"].SS = ((D["X_SHINKOKUKBNkubunCD"].C == 1) || (D["X_SHINKOKUKBNkubunCD"].C == 3)) ? Convert.ToString(D["K01000_T_2_1_4"].C) : D["X_KAZEIKIKANTOyy"].S;
-				D["X_KAZEIKIKANTOmm"].SS = ((D["X_SHINKOKUKBNkubunCD"].C == 1) || (D["X_SHINKOKUKBNkubunCD"].C == 3)) ? Convert.ToString(D["K01000_T_2_1_5"].C) : D["X_KAZEIKIKANTOmm"].S;
-				D["X_KAZEIKIKANTOdd"].SS = ((D["X_SHINKOKUKBNkubunCD"].C == 1) || (D["X_SHINKOKUKBNkubunCD"].C == 3)) ? Convert.ToString(D["K01000_T_2_1_6"].C) : D["X_KAZEIKIKANTOdd"].S;
+				D["X_KAZEIKIKANFROMmm"].SS = ((D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei) || (D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei_Syuusei)) ? Convert.ToString(D["K01000_T_2_1_2"].C) : D["X_KAZEIKIKANFROMmm"].S;
+				D["X_KAZEIKIKANFROMdd"].SS = ((D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei) || (D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei_Syuusei)) ? Convert.ToString(D["K01000_T_2_1_3"].C) : D["X_KAZEIKIKANFROMdd"].S;
+				D["X_KAZEIKIKANTOyy"].SS = ((D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei) || (D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei_Syuusei)) ? Convert.ToString(D["K01000_T_2_1_4"].C) : D["X_KAZEIKIKANTOyy"].S;
+				D["X_KAZEIKIKANTOmm"].SS = ((D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei) || (D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei_Syuusei)) ? Convert.ToString(D["K01000_T_2_1_5"].C) : D["X_KAZEIKIKANTOmm"].S;
+				D["X_KAZEIKIKANTOdd"].SS = ((D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei) || (D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei_Syuusei)) ? Convert.ToString(D["K01000_T_2_1_6"].C) : D["X_KAZEIKIKANTOdd"].S;
 
 				// 課税標準額
-				if ((D["X_SHINKOKUKBNkubunCD"].C == 1) || (D["X_SHINKOKUKBNkubunCD"].C == 3)) {
+				if ((D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei) || (D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei_Syuusei)) {
 					// This reads K01000_T_1_1_34 before line 112 overwrites it, so it sees the
 					// value from before the carry-over. If this is moved below the ratio block, it
 					// picks up the recomputed value instead. Example: flag 31 = 1, old _34 = 1500,
@@ -119,7 +119,7 @@ namespace Hand.Fendevio.Shohi26 {
 				// PreExecute sets this flag to "1", so when PreExecute has run first, the zero
 				// branch is not taken.
 				if (D["K01000_T_1_1_31"].I == 1) {
-					if ((D["X_SHINKOKUKBNkubunCD"].C == 1) || (D["X_SHINKOKUKBNkubunCD"].C == 3)) {
+					if ((D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei) || (D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei_Syuusei)) {
 						if (D["K01000_T_1_1_26"].I == 0) {
 							// K01000_T_1_1_27 is read here, before the 2012-edition reset further
 							// down clears it. Moving that reset above this block would always send
@@ -2232,7 +2232,7 @@ namespace Hand.Fendevio.Shohi26 {
 				D.DeleteField("DSOUFU_T_1_1_7");
 
 				// 選択した申告書が消費税に移行
-				D["X_SHINKOKUKBNkubunCD"].SS = Convert.ToString(1);
+				D["X_SHINKOKUKBNkubunCD"].SS = Convert.ToString((int)ShinkokuKubunCD.Kakutei);
 			} catch {
 				throw;
 			}
