@@ -35,27 +35,27 @@ namespace Hand.Fendevio.Shohi26
                         // in the same step so the two fields cannot disagree.
                         case "Rdo2":
                             D["K01000_T_1_1_14"].SS = "1";
-                            D["X_SHINKOKUKBNkubunCD"].SS = Convert.ToString((int)ShinkokuKubunCD.希望);
+                            D["X_SHINKOKUKBNkubunCD"].SS = Convert.ToString((int)ShinkokuKubunCD.Tyuukan);
                             break;
                         case "Rdo3":
                             D["K01000_T_1_1_14"].SS = "2";
-                            D["X_SHINKOKUKBNkubunCD"].SS = Convert.ToString((int)ShinkokuKubunCD.確定);
+                            D["X_SHINKOKUKBNkubunCD"].SS = Convert.ToString((int)ShinkokuKubunCD.Kakutei_Syuusei);
                             break;
                         case "Rdo4":
                             D["K01000_T_1_1_14"].SS = "3";
-                            D["X_SHINKOKUKBNkubunCD"].SS = Convert.ToString((int)ShinkokuKubunCD.修正);
+                            D["X_SHINKOKUKBNkubunCD"].SS = Convert.ToString((int)ShinkokuKubunCD.Tyuukan_Syuusei);
                             break;
-                        // Unknown values and missing values both fall back to code "0" and 予定.
+                        // Unknown values and missing values both fall back to code "0" and Kakutei.
                         default:
                             D["K01000_T_1_1_14"].SS = "0";
-                            D["X_SHINKOKUKBNkubunCD"].SS = Convert.ToString((int)ShinkokuKubunCD.予定);
+                            D["X_SHINKOKUKBNkubunCD"].SS = Convert.ToString((int)ShinkokuKubunCD.Kakutei);
                             break;
                     }
                 }
                 else
                 {
                     D["K01000_T_1_1_14"].SS = "0";
-                    D["X_SHINKOKUKBNkubunCD"].SS = Convert.ToString((int)ShinkokuKubunCD.予定);
+                    D["X_SHINKOKUKBNkubunCD"].SS = Convert.ToString((int)ShinkokuKubunCD.Kakutei);
                 }
 
                 // 所得税の方式

@@ -6,8 +6,8 @@ namespace Hand.Fendevio.Shohi26
     public static class ConvertSyusei
     {
         /// <summary>
-        /// Adds the tax-excluded fields and moves the return type one step: 0 (予定) becomes 2 (確定),
-        /// and 1 (希望) becomes 3 (修正).
+        /// Adds the tax-excluded fields and moves the return type one step: 0 (確定) becomes 2 (修正),
+        /// and 1 (中間) becomes 3 (修正中間).
         /// </summary>
         public static void Execute(DataManager D)
         {
@@ -35,12 +35,12 @@ namespace Hand.Fendevio.Shohi26
                 if (D["K01000_T_1_1_14"].S == "0")
                 {
                     D["K01000_T_1_1_14"].SS = "2";
-                    D["X_SHINKOKUKBNkubunCD"].SS = Convert.ToString((int)ShinkokuKubunCD.確定);
+                    D["X_SHINKOKUKBNkubunCD"].SS = Convert.ToString((int)ShinkokuKubunCD.Kakutei_Syuusei);
                 }
                 else if (D["K01000_T_1_1_14"].S == "1")
                 {
                     D["K01000_T_1_1_14"].SS = "3";
-                    D["X_SHINKOKUKBNkubunCD"].SS = Convert.ToString((int)ShinkokuKubunCD.修正);
+                    D["X_SHINKOKUKBNkubunCD"].SS = Convert.ToString((int)ShinkokuKubunCD.Tyuukan_Syuusei);
                 }
                 else
                 {
