@@ -73,29 +73,29 @@ namespace Hand.Fendevio.Shohi26
         //帳票選択用、カラー・白黒両方に対応するため１行追加
         private void SetHandGridViewSub(HandDataGridView grid_)
         {
-            ((DataGridView)grid_).Columns[5].Visible = false;
+            grid_.Columns[5].Visible = false;
             ((DataGridViewDisableCheckBoxCell)  //強制的に色を消す
-                ((DataGridView)grid_).Rows[0].Cells[5]).EnabledCell = false;
+                grid_.Rows[0].Cells[5]).EnabledCell = false;
 
-            ((DataGridView)grid_).Rows.InsertCopies(0, 1, 1);//1行挿入し行０をコピー
+            grid_.Rows.InsertCopies(0, 1, 1);//1行挿入し行０をコピー
 
             // Runs after the insert, so row 1 exists. The row must already have a row 0, or the
             // indexing above throws on an empty grid. Text cells are copied by value from row 0 to
             // row 1.
-            for (int i = 0; i < ((DataGridView)grid_).Rows[0].Cells.Count; i++)
+            for (int i = 0; i < grid_.Rows[0].Cells.Count; i++)
             {
                 //チェックボックスセル以外
-                if (((DataGridView)grid_).Rows[0].Cells[i].GetType() == typeof(DataGridViewTextBoxCell))
+                if (grid_.Rows[0].Cells[i].GetType() == typeof(DataGridViewTextBoxCell))
                 {
-                    ((DataGridView)grid_).Rows[1].Cells[i].Value = ((DataGridView)grid_)[i, 0].Value;
+                    grid_.Rows[1].Cells[i].Value = grid_[i, 0].Value;
                     // The header is matched after trimming, so padded headers still match. The
                     // title then gets a suffix: "X" becomes "X  【カラー】" in row 0 and "X  【白黒】" in
                     // row 1.
-                    if (((DataGridView)grid_).Columns[i].HeaderText.Trim().Equals("帳票名"))
+                    if (grid_.Columns[i].HeaderText.Trim().Equals("帳票名"))
                     {
-                        DataGridViewCell c1 = ((DataGridView)grid_).Rows[0].Cells[i];
+                        DataGridViewCell c1 = grid_.Rows[0].Cells[i];
                         c1.Value = c1.Value + "  【カラー】";
-                        DataGridViewCell c2 = ((DataGridView)grid_).Rows[1].Cells[i];
+                        DataGridViewCell c2 = grid_.Rows[1].Cells[i];
                         c2.Value = c2.Value + "  【白黒】";
                         
                     }
@@ -104,8 +104,8 @@ namespace Hand.Fendevio.Shohi26
                 // and the column is hidden for both rows.
                 if (i == 0)
                 {
-                    ((DataGridView)grid_).Rows[1].Cells[i].Value = false;
-                    ((DataGridView)grid_).Columns[i].Visible = false;
+                    grid_.Rows[1].Cells[i].Value = false;
+                    grid_.Columns[i].Visible = false;
                 }
             }
         }
