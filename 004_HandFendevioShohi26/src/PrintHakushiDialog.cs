@@ -117,13 +117,13 @@ namespace Hand.Fendevio.Shohi26
             try
             {
                 tabPrintList.SuspendLayout();
-                foreach (Infragistics.Win.UltraWinTabControl.UltraTab i in tabPrintList.Tabs)
+                foreach (Infragistics.Win.UltraWinTabControl.UltraTab tab in tabPrintList.Tabs)
                 {
-                    if (i == tabPage6.Tab)
+                    if (tab == tabPage6.Tab)
                     {
                         // The e-filing tab is shown only for a corporation. The loop stops once
                         // that tab is found.
-                        i.Visible = Table_K01000.IsHojin(DataManager);
+                        tab.Visible = Table_K01000.IsHojin(DataManager);
                         break;
                     }
                 }
@@ -149,13 +149,13 @@ namespace Hand.Fendevio.Shohi26
         }
         /// <summary>
         /// Decides whether a form is listed. An ID containing '_' never reaches the switch and is
-        /// always rejected, because smalls is false and is returned at the end.
+        /// always rejected, because isPlainId is false and is returned at the end.
         /// </summary>
         protected override bool IsID(String ID_, string form_)
         {
-            bool smalls = ID_.IndexOf('_') == -1;
+            bool isPlainId = ID_.IndexOf('_') == -1;
 
-            if (smalls)
+            if (isPlainId)
             {
                 // For any return type other than code 27, the forms follow the taxation settings.
                 // K01000_T_1_1_26 of 0 selects the S01000 family, 1 selects S02000, and 27, 28 and
@@ -355,7 +355,7 @@ namespace Hand.Fendevio.Shohi26
                     }
                 }
             }
-            return smalls;
+            return isPlainId;
         }
 
         protected override int OnPrintOut()

@@ -37,9 +37,9 @@ namespace Hand.Fendevio.Shohi26
                 // Only the entries and the name are carried over into a new document. The entries
                 // are added as they are, not cloned.
                 this.printDocument = new HandDocument();
-                foreach (DrawClass obj in value.DrawClassList)
+                foreach (DrawClass drawClass in value.DrawClassList)
                 {
-                    this.printDocument.DrawClassList.Add(obj);
+                    this.printDocument.DrawClassList.Add(drawClass);
                 }
                 this.printDocument.DocumentName = value.DocumentName;
             }
@@ -185,7 +185,7 @@ namespace Hand.Fendevio.Shohi26
                 }
                 else if (this.radioButtonRange.Checked)
                 {
-                    int fromPage;
+                    int pageNo;
 
                     // The Leave handlers are called directly because focus may never have left an
                     // editor. Start is fixed first, then end. With start 5, end 3 and 8 pages,
@@ -194,17 +194,17 @@ namespace Hand.Fendevio.Shohi26
                     this.editorMaxNo_Leave(this.editorMaxNo, null);
 
                     // A value that parses as 0 is replaced: the start by 1, the end by the start.
-                    if (Int32.TryParse(this.editorMinNo.Text, out fromPage))
+                    if (Int32.TryParse(this.editorMinNo.Text, out pageNo))
                     {
-                        if (fromPage == 0)
+                        if (pageNo == 0)
                         {
                             this.editorMinNo.Value = 1;
                         }
                     }
 
-                    if (Int32.TryParse(this.editorMaxNo.Text, out fromPage))
+                    if (Int32.TryParse(this.editorMaxNo.Text, out pageNo))
                     {
-                        if (fromPage == 0)
+                        if (pageNo == 0)
                         {
                             this.editorMaxNo.Value = this.editorMinNo.Value;
                         }
