@@ -19,11 +19,11 @@ namespace Hand.Fendevio.Shohi26
 
         private string ID = string.Empty;
 
-        private string _table1 = "";
-        private string _table2 = "";
-        private string _table3 = "";
-        private string _table4 = "";
-        private string _table5 = "";
+        private string _keyDaihyosha = "";
+        private string _keyKeiriTanto = "";
+        private string _keyZeirishi = "";
+        private string _keyJimusho = "";
+        private string _keyFurigana = "";
 
         private IContainer components;
         private Infragistics.Win.Misc.UltraLabel titleLabel;
@@ -96,41 +96,41 @@ namespace Hand.Fendevio.Shohi26
         }
 
         /// <summary>
-        /// The keys do not follow control order: _table1 is the representative name (radioButton1),
-        /// _table2 the accounting contact (3), _table3 the tax accountant name (5), _table4 the
-        /// office name (7) and _table5 the reading (9).
+        /// The keys do not follow control order: _keyDaihyosha is the representative name
+        /// (radioButton1), _keyKeiriTanto the accounting contact (3), _keyZeirishi the tax accountant
+        /// name (5), _keyJimusho the office name (7) and _keyFurigana the reading (9).
         /// </summary>
         protected void LoadConfig()
         {
             if (isIppan)
             {
                 this.Text = "申告書(一般用)";
-                _table1 = "S01000_T_7_1_1";
-                _table2 = "S01000_T_7_1_2";
-                _table3 = "S01000_T_7_1_3";
-                _table4 = "S01000_T_7_1_5";
-                _table5 = "S01000_T_7_1_6";
+                _keyDaihyosha = "S01000_T_7_1_1";
+                _keyKeiriTanto = "S01000_T_7_1_2";
+                _keyZeirishi = "S01000_T_7_1_3";
+                _keyJimusho = "S01000_T_7_1_5";
+                _keyFurigana = "S01000_T_7_1_6";
             }
             else
             {
                 this.Text = "申告書(簡易用)";
-                _table1 = "S02000_T_7_1_1";
-                _table2 = "S02000_T_7_1_2";
-                _table3 = "S02000_T_7_1_3";
-                _table4 = "S02000_T_7_1_5";
-                _table5 = "S02000_T_7_1_6";
+                _keyDaihyosha = "S02000_T_7_1_1";
+                _keyKeiriTanto = "S02000_T_7_1_2";
+                _keyZeirishi = "S02000_T_7_1_3";
+                _keyJimusho = "S02000_T_7_1_5";
+                _keyFurigana = "S02000_T_7_1_6";
             }
 
             // Only C == 0 selects "はい"; any other value selects "いいえ".
-            this.radioButton1.Checked = this.D[_table1].C == 0;
+            this.radioButton1.Checked = this.D[_keyDaihyosha].C == 0;
             this.radioButton2.Checked = !this.radioButton1.Checked;
-            this.radioButton3.Checked = this.D[_table2].C == 0;
+            this.radioButton3.Checked = this.D[_keyKeiriTanto].C == 0;
             this.radioButton4.Checked = !this.radioButton3.Checked;
-            this.radioButton5.Checked = this.D[_table3].C == 0;
+            this.radioButton5.Checked = this.D[_keyZeirishi].C == 0;
             this.radioButton6.Checked = !this.radioButton5.Checked;
-            this.radioButton7.Checked = this.D[_table4].C == 0;
+            this.radioButton7.Checked = this.D[_keyJimusho].C == 0;
             this.radioButton8.Checked = !this.radioButton7.Checked;
-            this.radioButton9.Checked = this.D[_table5].C == 0;
+            this.radioButton9.Checked = this.D[_keyFurigana].C == 0;
             this.radioButton10.Checked = !this.radioButton9.Checked;
         }
 
@@ -139,11 +139,11 @@ namespace Hand.Fendevio.Shohi26
         /// </summary>
         private void SaveConfig()
         {
-            this.D[_table1].SS = this.radioButton1.Checked ? "0" : "1";
-            this.D[_table2].SS = this.radioButton3.Checked ? "0" : "1";
-            this.D[_table3].SS = this.radioButton5.Checked ? "0" : "1";
-            this.D[_table4].SS = this.radioButton7.Checked ? "0" : "1";
-            this.D[_table5].SS = this.radioButton9.Checked ? "0" : "1";
+            this.D[_keyDaihyosha].SS = this.radioButton1.Checked ? "0" : "1";
+            this.D[_keyKeiriTanto].SS = this.radioButton3.Checked ? "0" : "1";
+            this.D[_keyZeirishi].SS = this.radioButton5.Checked ? "0" : "1";
+            this.D[_keyJimusho].SS = this.radioButton7.Checked ? "0" : "1";
+            this.D[_keyFurigana].SS = this.radioButton9.Checked ? "0" : "1";
         }
 
         private void buttonOK_Click(object sender, EventArgs e)
