@@ -62,7 +62,7 @@ namespace Hand.Fendevio.Shohi26
             handDataGridView2.Columns[0].Visible = false;
             // The colour/black-and-white row split is skipped for return type 27, matching the
             // print tab being hidden for it in Shown.
-            if (DataManager["X_SHINKOKUKBNkubunCD"].C != 27)
+            if (DataManager["X_SHINKOKUKBNkubunCD"].C != (int)ShinkokuKubunCD.電子通報)
             {
                 this.SetHandGridViewSub(handDataGridView2);
             }
@@ -128,7 +128,7 @@ namespace Hand.Fendevio.Shohi26
                     }
                 }
                 tabPrintList.SelectedTab = tabPage2.Tab;
-                if (this.DataManager["X_SHINKOKUKBNkubunCD"].I == 27)
+                if (this.DataManager["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.電子通報)
                 {
                     // Tab 4 is the print-settings tab. It is hidden for return type 27.
                     tabPrint.Tabs[4].Visible = false;
@@ -160,7 +160,7 @@ namespace Hand.Fendevio.Shohi26
                 // For any return type other than code 27, the forms follow the taxation settings.
                 // K01000_T_1_1_26 of 0 selects the S01000 family, 1 selects S02000, and 27, 28 and
                 // 29 narrow the choice further.
-                if (DataManager["X_SHINKOKUKBNkubunCD"].C != 27)
+                if (DataManager["X_SHINKOKUKBNkubunCD"].C != (int)ShinkokuKubunCD.電子通報)
                 {
                     switch (ID_)
                     {
