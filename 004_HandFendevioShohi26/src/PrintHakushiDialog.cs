@@ -385,13 +385,13 @@ namespace Hand.Fendevio.Shohi26
             if (Keys.F1 == e.KeyCode)
             {
                 //PDFヘルプを開く
-                ShowHelp.ShowPDFHelp(80);
+                ShowHelp.ShowPDFHelp(LambdaHelp.HP_SHOHI_PRINT_WHITE);
             }
         }
         private void buttonHelp_Click_1(object sender, EventArgs e)
         {
             //PDFヘルプを開く
-            ShowHelp.ShowPDFHelp(80);
+            ShowHelp.ShowPDFHelp(LambdaHelp.HP_SHOHI_PRINT_WHITE);
         }
         #endregion
 

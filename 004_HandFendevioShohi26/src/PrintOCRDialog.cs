@@ -124,7 +124,7 @@ namespace Hand.Fendevio.Shohi26
         private void buttonHelp_Click_1(object sender, System.EventArgs e)
         {
             // ヘルプファイル表示
-            ShowHelp.ShowPDFHelp(85);
+            ShowHelp.ShowPDFHelp(LambdaHelp.HP_SHOHI_PRINT_OCR);
         }
 
         private void radioButtonExcept_CheckedChanged(object sender, System.EventArgs e)
