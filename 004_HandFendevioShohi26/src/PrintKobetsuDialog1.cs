@@ -267,7 +267,7 @@ namespace Hand.Fendevio.Shohi26
 
 
                     // Enter moves focus like Tab. Only a bare Shift moves backwards.
-                    bool forward = (e.Modifiers == Keys.Shift) ? false : true;
+                    bool forward = (e.Modifiers != Keys.Shift);
 
 
                     this.SelectNextControl(this.ActiveControl, forward, true, true, true);

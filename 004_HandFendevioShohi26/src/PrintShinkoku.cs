@@ -85,7 +85,7 @@ namespace Hand.Fendevio.Shohi26
           case "S02000_1":
             // Only these four layouts are shifted one unit left; every other id keeps the base
             // margin.
-            this.Margin = new PointF( -1 - 0, 0 );
+            this.Margin = new PointF( -1, 0 );
             break;
         }
       }

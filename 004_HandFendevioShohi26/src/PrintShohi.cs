@@ -146,7 +146,7 @@ namespace Hand.Fendevio.Shohi26
                     dialog.Option1 = false;
                     // Option2 is true for any ID containing "S01000" (so "S01000_1" too) but only
                     // for exactly "S02000"; "S02000_1" leaves it false.
-                    dialog.Option2 = (id_.IndexOf("S01000") >=0 || id_.Equals("S02000")) ? true : false;
+                    dialog.Option2 = (id_.IndexOf("S01000") >=0 || id_.Equals("S02000"));
                     dialog.Option3 = false;
 
                     dialog.ShowDialog();
