@@ -147,7 +147,7 @@ namespace Hand.Fendevio.Shohi26
         /// </summary>
         protected override int OnPrintOut()
         {
-            int intBuf;
+            int pageNo;
 
             // Returns 0 when printed, -1 when aborted, -2 when no copy is chosen.
             if (!Target.Equals(0))
@@ -179,16 +179,16 @@ namespace Hand.Fendevio.Shohi26
 
                         // A start of 0 falls back to page 1, and an end of 0 falls back to the
                         // start page. Text that does not parse leaves the values unchanged.
-                        if (int.TryParse(editorMinNo.Text, out intBuf))
+                        if (int.TryParse(editorMinNo.Text, out pageNo))
                         {
-                            if (intBuf == 0)
+                            if (pageNo == 0)
                             {
                                 editorMinNo.Value = 1;
                             }
                         }
-                        if (int.TryParse(editorMaxNo.Text, out intBuf))
+                        if (int.TryParse(editorMaxNo.Text, out pageNo))
                         {
-                            if (intBuf == 0)
+                            if (pageNo == 0)
                             {
                                 editorMaxNo.Value = editorMinNo.Value;
                             }
