@@ -62,7 +62,7 @@ namespace Hand.Fendevio.Shohi26
             handDataGridView2.Columns[0].Visible = false;
             // The colour/black-and-white row split is skipped for return type 27, matching the
             // print tab being hidden for it in Shown.
-            if (DataManager["X_SHINKOKUKBNkubunCD"].C != 27)
+            if (DataManager["X_SHINKOKUKBNkubunCD"].C != (int)ShinkokuKubunCD.電子通報)
             {
                 this.SetHandGridViewSub(handDataGridView2);
             }
@@ -73,29 +73,29 @@ namespace Hand.Fendevio.Shohi26
         //帳票選択用、カラー・白黒両方に対応するため１行追加
         private void SetHandGridViewSub(HandDataGridView grid_)
         {
-            ((DataGridView)grid_).Columns[5].Visible = false;
+            grid_.Columns[5].Visible = false;
             ((DataGridViewDisableCheckBoxCell)  //強制的に色を消す
-                ((DataGridView)grid_).Rows[0].Cells[5]).EnabledCell = false;
+                grid_.Rows[0].Cells[5]).EnabledCell = false;
 
-            ((DataGridView)grid_).Rows.InsertCopies(0, 1, 1);//1行挿入し行０をコピー
+            grid_.Rows.InsertCopies(0, 1, 1);//1行挿入し行０をコピー
 
             // Runs after the insert, so row 1 exists. The row must already have a row 0, or the
             // indexing above throws on an empty grid. Text cells are copied by value from row 0 to
             // row 1.
-            for (int i = 0; i < ((DataGridView)grid_).Rows[0].Cells.Count; i++)
+            for (int i = 0; i < grid_.Rows[0].Cells.Count; i++)
             {
                 //チェックボックスセル以外
-                if (((DataGridView)grid_).Rows[0].Cells[i].GetType() == typeof(DataGridViewTextBoxCell))
+                if (grid_.Rows[0].Cells[i].GetType() == typeof(DataGridViewTextBoxCell))
                 {
-                    ((DataGridView)grid_).Rows[1].Cells[i].Value = ((DataGridView)grid_)[i, 0].Value;
+                    grid_.Rows[1].Cells[i].Value = grid_[i, 0].Value;
                     // The header is matched after trimming, so padded headers still match. The
                     // title then gets a suffix: "X" becomes "X  【カラー】" in row 0 and "X  【白黒】" in
                     // row 1.
-                    if (((DataGridView)grid_).Columns[i].HeaderText.Trim().Equals("帳票名"))
+                    if (grid_.Columns[i].HeaderText.Trim().Equals("帳票名"))
                     {
-                        DataGridViewCell c1 = ((DataGridView)grid_).Rows[0].Cells[i];
+                        DataGridViewCell c1 = grid_.Rows[0].Cells[i];
                         c1.Value = c1.Value + "  【カラー】";
-                        DataGridViewCell c2 = ((DataGridView)grid_).Rows[1].Cells[i];
+                        DataGridViewCell c2 = grid_.Rows[1].Cells[i];
                         c2.Value = c2.Value + "  【白黒】";
                         
                     }
@@ -104,8 +104,8 @@ namespace Hand.Fendevio.Shohi26
                 // and the column is hidden for both rows.
                 if (i == 0)
                 {
-                    ((DataGridView)grid_).Rows[1].Cells[i].Value = false;
-                    ((DataGridView)grid_).Columns[i].Visible = false;
+                    grid_.Rows[1].Cells[i].Value = false;
+                    grid_.Columns[i].Visible = false;
                 }
             }
         }
@@ -117,18 +117,18 @@ namespace Hand.Fendevio.Shohi26
             try
             {
                 tabPrintList.SuspendLayout();
-                foreach (Infragistics.Win.UltraWinTabControl.UltraTab i in tabPrintList.Tabs)
+                foreach (Infragistics.Win.UltraWinTabControl.UltraTab tab in tabPrintList.Tabs)
                 {
-                    if (i == tabPage6.Tab)
+                    if (tab == tabPage6.Tab)
                     {
                         // The e-filing tab is shown only for a corporation. The loop stops once
                         // that tab is found.
-                        i.Visible = Table_K01000.IsHojin(DataManager);
+                        tab.Visible = Table_K01000.IsHojin(DataManager);
                         break;
                     }
                 }
                 tabPrintList.SelectedTab = tabPage2.Tab;
-                if (this.DataManager["X_SHINKOKUKBNkubunCD"].I == 27)
+                if (this.DataManager["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.電子通報)
                 {
                     // Tab 4 is the print-settings tab. It is hidden for return type 27.
                     tabPrint.Tabs[4].Visible = false;
@@ -149,18 +149,18 @@ namespace Hand.Fendevio.Shohi26
         }
         /// <summary>
         /// Decides whether a form is listed. An ID containing '_' never reaches the switch and is
-        /// always rejected, because smalls is false and is returned at the end.
+        /// always rejected, because isPlainId is false and is returned at the end.
         /// </summary>
         protected override bool IsID(String ID_, string form_)
         {
-            bool smalls = ID_.IndexOf('_') == -1;
+            bool isPlainId = ID_.IndexOf('_') == -1;
 
-            if (smalls)
+            if (isPlainId)
             {
                 // For any return type other than code 27, the forms follow the taxation settings.
                 // K01000_T_1_1_26 of 0 selects the S01000 family, 1 selects S02000, and 27, 28 and
                 // 29 narrow the choice further.
-                if (DataManager["X_SHINKOKUKBNkubunCD"].C != 27)
+                if (DataManager["X_SHINKOKUKBNkubunCD"].C != (int)ShinkokuKubunCD.電子通報)
                 {
                     switch (ID_)
                     {
@@ -355,7 +355,7 @@ namespace Hand.Fendevio.Shohi26
                     }
                 }
             }
-            return smalls;
+            return isPlainId;
         }
 
         protected override int OnPrintOut()
@@ -385,13 +385,13 @@ namespace Hand.Fendevio.Shohi26
             if (Keys.F1 == e.KeyCode)
             {
                 //PDFヘルプを開く
-                ShowHelp.ShowPDFHelp(80);
+                ShowHelp.ShowPDFHelp(LambdaHelp.HP_SHOHI_PRINT_WHITE);
             }
         }
         private void buttonHelp_Click_1(object sender, EventArgs e)
         {
             //PDFヘルプを開く
-            ShowHelp.ShowPDFHelp(80);
+            ShowHelp.ShowPDFHelp(LambdaHelp.HP_SHOHI_PRINT_WHITE);
         }
         #endregion
 
