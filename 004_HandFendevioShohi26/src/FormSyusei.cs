@@ -102,7 +102,7 @@ namespace Hand.Fendevio.Shohi26
             {
                 case "ヘルプ":
                     // Keep this help page number in step with the F1 handler below.
-                    ShowHelp.ShowPDFHelp(78);
+                    ShowHelp.ShowPDFHelp(LambdaHelp.HP_SHOHI_SHUSEI);
                     break;
             }
         }
@@ -142,7 +142,7 @@ namespace Hand.Fendevio.Shohi26
             // F1 opens the same help page as the toolbar help tool.
             if (e.KeyCode == Keys.F1)
             {
-                ShowHelp.ShowPDFHelp(78);
+                ShowHelp.ShowPDFHelp(LambdaHelp.HP_SHOHI_SHUSEI);
             }
         }
     }

@@ -127,7 +127,7 @@ namespace Hand.Fendevio.Shohi26
             {
                 case "ヘルプ":
                     // Keep this help page number in step with the F1 handler below.
-                    ShowHelp.ShowPDFHelp(76);
+                    ShowHelp.ShowPDFHelp(LambdaHelp.HP_SHOHI_YOTEI);
                     break;
             }
         }
@@ -172,7 +172,7 @@ namespace Hand.Fendevio.Shohi26
             // F1 opens the same help page as the toolbar help tool.
             if (Keys.F1 == e.KeyCode)
             {
-                ShowHelp.ShowPDFHelp(76);
+                ShowHelp.ShowPDFHelp(LambdaHelp.HP_SHOHI_YOTEI);
             }
         }
     }
