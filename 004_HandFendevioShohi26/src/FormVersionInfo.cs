@@ -25,7 +25,7 @@ namespace Hand.Fendevio.Shohi26
             {
                 // This value is hard-coded and does not follow the assembly version, so it must be
                 // updated by hand.
-                return "1.2";
+                return Program.VERSION;
             }
         }
 

@@ -52,7 +52,7 @@ namespace Hand.Fendevio.Shohi26
                 // converted from "24 - 0.0". An item without details is left unbounded.
                 if (item.FilterDetails.Count > 0)
                 {
-                    item.FilterDetails[0].IntMin = Utility.VersionStringConvert("24 - 0.0");
+                    item.FilterDetails[0].IntMin = Utility.VersionStringConvert(Program.OLDNENDO + " - 0.0");
                 }
 
                 FilterDetail detail = new FilterDetail();
