@@ -32,17 +32,12 @@ namespace Hand.Fendevio.Lambda
     /// </summary>
     public enum ShinkokuKubunCD
     {
-        予定 = 1,
         Kakutei = 1,
         ShinkokuSyuusei = 1,
         YoteiSyusei = 1,
-        希望 = 2,
         Tyuukan = 2,
-        確定 = 3,
-        KakuteiShusei = 3,
         Kakutei_Syuusei = 3,
         YoteiShinkoku = 3,
-        修正 = 4,
         Tyuukan_Syuusei = 4,
         電子通報 = 27,
     }

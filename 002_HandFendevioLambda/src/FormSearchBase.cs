@@ -32,7 +32,7 @@ namespace Hand.Fendevio.Lambda
         /// </summary>
         private readonly CheckBox[] checkKubun = { new CheckBox { Text = "確定", AutoSize = true },
             new CheckBox { Text = "中間", AutoSize = true }, new CheckBox { Text = "予定", AutoSize = true } };
-        private readonly ShinkokuKubunCD[,] kubunCodes = { { ShinkokuKubunCD.Kakutei, ShinkokuKubunCD.KakuteiShusei },
+        private readonly ShinkokuKubunCD[,] kubunCodes = { { ShinkokuKubunCD.Kakutei, ShinkokuKubunCD.Kakutei_Syuusei },
             { ShinkokuKubunCD.Tyuukan, ShinkokuKubunCD.Tyuukan_Syuusei }, { ShinkokuKubunCD.電子通報, ShinkokuKubunCD.電子通報 } };
         /// <summary>法人・個人（見出し項目 X_HOJINKOJINKUBUN の 0・1）</summary>
         private readonly CheckBox[] checkHojinKubun = { new CheckBox { Text = "法人", AutoSize = true },

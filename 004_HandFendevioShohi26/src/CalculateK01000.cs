@@ -184,8 +184,8 @@ namespace Hand.Fendevio.Shohi26
 
             decimal Riekinissuu_ = 0;
             ShinkokuKubunCD ShinkokuKubunCD_ = UtilityShohi.GetShinkokuKubun(D);
-            string UpTyuuKankan_ = ((ShinkokuKubunCD_ == ShinkokuKubunCD.Kakutei) || (ShinkokuKubunCD_ == ShinkokuKubunCD.KakuteiShusei) ? "X_KAZEIKIKAN" : "X_TYUKANKIKAN");
-            decimal Syoumitsukikann_ = ((ShinkokuKubunCD_ == ShinkokuKubunCD.Kakutei) || (ShinkokuKubunCD_ == ShinkokuKubunCD.KakuteiShusei) ? 12 : 6);
+            string UpTyuuKankan_ = ((ShinkokuKubunCD_ == ShinkokuKubunCD.Kakutei) || (ShinkokuKubunCD_ == ShinkokuKubunCD.Kakutei_Syuusei) ? "X_KAZEIKIKAN" : "X_TYUKANKIKAN");
+            decimal Syoumitsukikann_ = ((ShinkokuKubunCD_ == ShinkokuKubunCD.Kakutei) || (ShinkokuKubunCD_ == ShinkokuKubunCD.Kakutei_Syuusei) ? 12 : 6);
 
             // The inclusive month count, capped at 12 for a final filing or 6 for an interim one.
             // April 1 to March 31 gives 11 + 0 = 11, and the day check adds 1 for 12. A TO day of

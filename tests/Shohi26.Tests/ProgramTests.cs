@@ -35,7 +35,7 @@ namespace Shohi26.Tests
 
             DataManager d = new DataManager();
             d["X_SHINKOKUKBNkubunCD"].I = 3;
-            Assert.Equal(ShinkokuKubunCD.KakuteiShusei, UtilityShohi.GetShinkokuKubun(d));
+            Assert.Equal(ShinkokuKubunCD.Kakutei_Syuusei, UtilityShohi.GetShinkokuKubun(d));
         }
     }
 }
