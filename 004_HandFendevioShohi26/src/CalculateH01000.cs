@@ -89,7 +89,7 @@ namespace Hand.Fendevio.Shohi26
             D["H01000_T_1_4_9"].C = Math.Max(D["H01000_T_1_4_2"].C + D["H01000_T_1_4_3"].C - D["H01000_T_1_4_7"].C, 0);
             D["H01000_T_1_3_13"].C = D["H01000_T_1_1_11"].C + D["H01000_T_1_2_11"].C + D["H01000_T_1_4_9"].C;
             // 控除不足還付税額　内訳　差引
-            D["H01000_T_1_3_14"].C = ((D["X_SHINKOKUKBNkubunCD"].I == 1 || D["X_SHINKOKUKBNkubunCD"].I == 3) ?
+            D["H01000_T_1_3_14"].C = ((D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Kakutei || D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Kakutei_Syuusei) ?
                 D["H01000_T_1_3_13"].C - D["H01000_T_1_3_12"].C : Utility.NegativeToZero(D["H01000_T_1_3_13"].C - D["H01000_T_1_3_12"].C));
             // 控除不足還付税額　利子税	利子税の額の計算の基礎となる税額　控除不足還付税額
             D["H01000_T_1_2_12"].C = D["H01000_T_1_2_10"].C;
@@ -99,7 +99,7 @@ namespace Hand.Fendevio.Shohi26
             D["H01000_T_1_2_13"].C = D["H01000_T_1_2_11"].C;
             D["H01000_T_1_4_11"].C = D["H01000_T_1_4_9"].C;
             D["H01000_T_1_3_16"].C = D["H01000_T_1_2_13"].C + D["H01000_T_1_4_11"].C;
-            D["H01000_T_1_3_17"].C = ((D["X_SHINKOKUKBNkubunCD"].I == 1 || D["X_SHINKOKUKBNkubunCD"].I == 3) ?
+            D["H01000_T_1_3_17"].C = ((D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Kakutei || D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Kakutei_Syuusei) ?
                 D["H01000_T_1_3_16"].C - D["H01000_T_1_3_15"].C : Utility.NegativeToZero(D["H01000_T_1_3_16"].C - D["H01000_T_1_3_15"].C));
             // 控除不足還付税額　利子税	利子税額	控除不足還付税額
             D["H01000_T_1_2_14"].C = (D["H01000_T_1_2_12"].C * 25 / 100).RoundDown(0);
@@ -111,7 +111,7 @@ namespace Hand.Fendevio.Shohi26
             D["H01000_T_1_4_13"].C = (D["H01000_T_1_4_11"].C * 17 / 63).RoundDown(0);
             D["H01000_T_1_3_19"].C = D["H01000_T_1_2_15"].C + D["H01000_T_1_4_13"].C;
             // 控除不足還付税額　利子税	利子税額	差引
-            D["H01000_T_1_3_20"].C = ((D["X_SHINKOKUKBNkubunCD"].I == 1 || D["X_SHINKOKUKBNkubunCD"].I == 3) ?
+            D["H01000_T_1_3_20"].C = ((D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Kakutei || D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Kakutei_Syuusei) ?
                 D["H01000_T_1_3_19"].C - D["H01000_T_1_3_18"].C : Utility.NegativeToZero(D["H01000_T_1_3_19"].C - D["H01000_T_1_3_18"].C));
         }
 

@@ -99,11 +99,11 @@ namespace Hand.Fendevio.Shohi26
 
             DataManager_["H04000_T_1_3_13"].C = Utility.NegativeToZero(DataManager_["H04000_T_1_3_6"].C + DataManager_["H04000_T_1_3_7"].C - DataManager_["H04000_T_1_3_11"].C);
 
-            // Codes 1 and 3 (interim or amended) keep a negative difference. Every other code
+            // The final and amended final returns keep a negative difference. Every other code
             // floors it at zero. The local-tax differences for rows 17 and 20 below follow the
             // same rule.
             DataManager_["H04000_T_1_3_14"].C =
-                ( DataManager_["X_SHINKOKUKBNkubunCD"].I == 1 || DataManager_["X_SHINKOKUKBNkubunCD"].I == 3 ? //  中間申告 or 修正申告
+                ( DataManager_["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Kakutei || DataManager_["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Kakutei_Syuusei ?
                 DataManager_["H04000_T_1_3_13"].C - DataManager_["H04000_T_1_3_12"].C :
                 Utility.NegativeToZero(DataManager_["H04000_T_1_3_13"].C - DataManager_["H04000_T_1_3_12"].C));
             
@@ -122,7 +122,7 @@ namespace Hand.Fendevio.Shohi26
 
             //  差引地方消費税
             DataManager_["H04000_T_1_3_17"].C =
-                ( DataManager_["X_SHINKOKUKBNkubunCD"].I == 1 || DataManager_["X_SHINKOKUKBNkubunCD"].I == 3 ? //  中間申告 or 修正申告
+                ( DataManager_["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Kakutei || DataManager_["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Kakutei_Syuusei ?
                 DataManager_["H04000_T_1_3_16"].C - DataManager_["H04000_T_1_3_15"].C:
                 Utility.NegativeToZero(DataManager_["H04000_T_1_3_16"].C - DataManager_["H04000_T_1_3_15"].C));
 
@@ -141,7 +141,7 @@ namespace Hand.Fendevio.Shohi26
             DataManager_["H04000_T_1_3_19"].C = DataManager_["H04000_T_1_2_15"].C + DataManager_["H04000_T_1_4_13"].C;
 
             DataManager_["H04000_T_1_3_20"].C =
-                (DataManager_["X_SHINKOKUKBNkubunCD"].I == 1 || DataManager_["X_SHINKOKUKBNkubunCD"].I == 3 ? //  中間申告 or 修正
+                (DataManager_["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Kakutei || DataManager_["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Kakutei_Syuusei ?
                 DataManager_["H04000_T_1_3_19"].C - DataManager_["H04000_T_1_3_18"].C:
                 Utility.NegativeToZero(DataManager_["H04000_T_1_3_19"].C - DataManager_["H04000_T_1_3_18"].C));
         }

@@ -67,7 +67,7 @@ namespace Hand.Fendevio.Shohi26
                 D["K01000_T_1_1_32"].S = "";
             }
 
-            if (D["X_SHINKOKUKBNkubunCD"].C == 1 || D["X_SHINKOKUKBNkubunCD"].C == 3)
+            if (D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei || D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei_Syuusei)
             {
                 D["X_TYUKANKIKANFROMyy"].A = FieldAttribute.Disabled;
                 D["X_TYUKANKIKANFROMmm"].A = FieldAttribute.Disabled;

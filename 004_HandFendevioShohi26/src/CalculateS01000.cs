@@ -54,7 +54,7 @@ namespace Hand.Fendevio.Shohi26
 
             #region 非表示設定
             //(4)
-            if (D["X_SHINKOKUKBNkubunCD"].C == 2 || D["X_SHINKOKUKBNkubunCD"].C == 4) //【申告区分】が「2：中間申告」または「4：中間修正申告」
+            if (D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Tyuukan || D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Tyuukan_Syuusei) //【申告区分】が「2：中間申告」または「4：中間修正申告」
             {
                 SetFieldAttribute(D["S01000_T_1_1_10"], FieldAttribute.Item_NormalOutput);
                 SetFieldAttribute(D["S01000_T_2_1_5"], FieldAttribute.Item_NormalOutput);
@@ -94,7 +94,7 @@ namespace Hand.Fendevio.Shohi26
             //(10)
             D["S01000_T_1_1_7"].C = D["S01000_T_1_1_4"].C + D["S01000_T_1_1_5"].C + D["S01000_T_1_1_6"].C;
             //(11)
-            D["S01000_T_1_1_8"].C = ((D["X_SHINKOKUKBNkubunCD"].C == 1 || D["X_SHINKOKUKBNkubunCD"].C == 3)) ? Math.Max(D["S01000_T_1_1_7"].C - D["S01000_T_1_1_2"].C - D["S01000_T_1_1_3"].C, 0) : 0;
+            D["S01000_T_1_1_8"].C = ((D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei || D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei_Syuusei)) ? Math.Max(D["S01000_T_1_1_7"].C - D["S01000_T_1_1_2"].C - D["S01000_T_1_1_3"].C, 0) : 0;
             //(12)
             D["S01000_T_1_1_9"].C = Utility.RoundDown(Math.Max(D["S01000_T_1_1_2"].C + D["S01000_T_1_1_3"].C - D["S01000_T_1_1_7"].C, 0), 2);
             //(13)
@@ -117,7 +117,7 @@ namespace Hand.Fendevio.Shohi26
             //(16)
             D["S01000_T_1_1_13"].C = 0;             //計徴　７実際控除対象仕入税額
             //(17)
-            D["S01000_T_1_1_14"].C = (D["X_SHINKOKUKBNkubunCD"].C == 3 || D["X_SHINKOKUKBNkubunCD"].C == 4) ? Utility.RoundDown(D["S01000_T_1_1_11"].C - D["S01000_T_1_1_8"].C - D["S01000_T_1_1_12"].C - D["S01000_T_1_1_13"].C, 2) : 0;
+            D["S01000_T_1_1_14"].C = (D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei_Syuusei || D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Tyuukan_Syuusei) ? Utility.RoundDown(D["S01000_T_1_1_11"].C - D["S01000_T_1_1_8"].C - D["S01000_T_1_1_12"].C - D["S01000_T_1_1_13"].C, 2) : 0;
             //(18)
             D["S01000_T_1_1_15"].C = (D["K01000_T_1_1_27"].C == 1) ? D["H02000_T_1_3_4"].C : D["H02200_T_1_3_4"].C;
             //(19)
@@ -127,7 +127,7 @@ namespace Hand.Fendevio.Shohi26
             //(1) 
             if (D["K01000_T_1_1_27"].C == 1)
             {
-                D["S01000_T_2_1_1"].C = (D["X_SHINKOKUKBNkubunCD"].C == 1 || D["X_SHINKOKUKBNkubunCD"].C == 3) ? D["S01000_T_1_1_8"].C : 0;
+                D["S01000_T_2_1_1"].C = (D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei || D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei_Syuusei) ? D["S01000_T_1_1_8"].C : 0;
             }
             else
             {
@@ -161,9 +161,9 @@ namespace Hand.Fendevio.Shohi26
             //(8)
             D["S01000_T_2_1_8"].C = 0;         //課 控除しきれない額（計徴実控除対象仕入税額） 
                                                //(9)
-            D["S01000_T_2_1_9"].C = (D["X_SHINKOKUKBNkubunCD"].C == 3 || D["X_SHINKOKUKBNkubunCD"].C == 4) ? Utility.RoundDown(D["S01000_T_2_1_6"].C - D["S01000_T_2_1_3"].C - D["S01000_T_2_1_7"].C - D["S01000_T_2_1_8"].C, 2) : 0;
+            D["S01000_T_2_1_9"].C = (D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei_Syuusei || D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Tyuukan_Syuusei) ? Utility.RoundDown(D["S01000_T_2_1_6"].C - D["S01000_T_2_1_3"].C - D["S01000_T_2_1_7"].C - D["S01000_T_2_1_8"].C, 2) : 0;
                                                                                                                                                                                                       //(10)
-            D["S01000_T_2_1_10"].C = (D["X_SHINKOKUKBNkubunCD"].C == 1 || D["X_SHINKOKUKBNkubunCD"].C == 2) ? D["S01000_T_1_1_11"].C + D["S01000_T_2_1_6"].C - D["S01000_T_1_1_8"].C - D["S01000_T_1_1_12"].C - D["S01000_T_2_1_3"].C - D["S01000_T_2_1_7"].C : D["S01000_T_1_1_14"].C + D["S01000_T_2_1_9"].C;
+            D["S01000_T_2_1_10"].C = (D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei || D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Tyuukan) ? D["S01000_T_1_1_11"].C + D["S01000_T_2_1_6"].C - D["S01000_T_1_1_8"].C - D["S01000_T_1_1_12"].C - D["S01000_T_2_1_3"].C - D["S01000_T_2_1_7"].C : D["S01000_T_1_1_14"].C + D["S01000_T_2_1_9"].C;
 
             #region 仮払・納税
             //3.仮払記載
@@ -285,9 +285,9 @@ namespace Hand.Fendevio.Shohi26
             D["S01000_T_5_2_9"].C = (D["K01000_T_1_1_27"].I == 1) ? D["S01000_T_1_1_2"].C : D["H01000_T_1_4_2"].C;//※
             D["S01000_T_5_2_7"].C = D["K01000_T_1_1_25"].C;//課税売上割合 
                                                            //(2)
-            D["S01000_T_5_3_1"].C = (D["K01000_T_1_1_27"].I == 1) ? 0 : ((D["X_SHINKOKUKBNkubunCD"].I == 1 || D["X_SHINKOKUKBNkubunCD"].I == 3) ? D["H01000_T_1_2_12"].C * -1 + D["H01000_T_1_2_13"].C : ((D["S01000_T_2_1_2"].C == 0) ? 0 : D["H01000_T_1_2_12"].C * -1 + D["H01000_T_1_2_13"].C));
+            D["S01000_T_5_3_1"].C = (D["K01000_T_1_1_27"].I == 1) ? 0 : ((D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Kakutei || D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Kakutei_Syuusei) ? D["H01000_T_1_2_12"].C * -1 + D["H01000_T_1_2_13"].C : ((D["S01000_T_2_1_2"].C == 0) ? 0 : D["H01000_T_1_2_12"].C * -1 + D["H01000_T_1_2_13"].C));
             //(3)
-            D["S01000_T_5_3_2"].C = (D["K01000_T_1_1_27"].C == 1) ? D["S01000_T_2_1_1"].C * -1 + D["S01000_T_2_1_2"].C : ((D["X_SHINKOKUKBNkubunCD"].I == 1 || D["X_SHINKOKUKBNkubunCD"].I == 3) ? D["H01000_T_1_4_10"].C * -1 + D["H01000_T_1_4_11"].C : ((D["S01000_T_2_1_2"].C == 0) ? 0 : D["H01000_T_1_4_10"].C * -1 + D["H01000_T_1_4_11"].C));
+            D["S01000_T_5_3_2"].C = (D["K01000_T_1_1_27"].C == 1) ? D["S01000_T_2_1_1"].C * -1 + D["S01000_T_2_1_2"].C : ((D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Kakutei || D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Kakutei_Syuusei) ? D["H01000_T_1_4_10"].C * -1 + D["H01000_T_1_4_11"].C : ((D["S01000_T_2_1_2"].C == 0) ? 0 : D["H01000_T_1_4_10"].C * -1 + D["H01000_T_1_4_11"].C));
 
             //(1) 
             if (D["S01000_T_6_1_1"].C == 0)

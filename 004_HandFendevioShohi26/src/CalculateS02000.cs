@@ -60,7 +60,7 @@ namespace Hand.Fendevio.Shohi26
 
             // Codes 2 and 4 hide S02000_T_1_1_10 and S02000_T_2_1_5. Because the checks further
             // down read these attributes, hidden fields end up with their amounts forced to zero.
-            if (D["X_SHINKOKUKBNkubunCD"].C == 2 || D["X_SHINKOKUKBNkubunCD"].C == 4)
+            if (D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Tyuukan || D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Tyuukan_Syuusei)
             {
                 // 中間申告 or 中間修正申告の場合
                 SetFieldAttribute(D["S02000_T_1_1_10"], FieldAttribute.Invisible);
@@ -95,7 +95,7 @@ namespace Hand.Fendevio.Shohi26
             D["S02000_T_1_1_7"].C = D["S02000_T_1_1_4"].C + D["S02000_T_1_1_5"].C + D["S02000_T_1_1_6"].C;
             // This is only filled for codes 1 and 3. The result is the positive excess of line 7
             // over lines 2 plus 3, and it never goes below 0.
-            D["S02000_T_1_1_8"].C = (D["X_SHINKOKUKBNkubunCD"].C == 1 || D["X_SHINKOKUKBNkubunCD"].C == 3) ? Math.Max(D["S02000_T_1_1_7"].C - D["S02000_T_1_1_2"].C - D["S02000_T_1_1_3"].C, 0) : 0;
+            D["S02000_T_1_1_8"].C = (D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei || D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei_Syuusei) ? Math.Max(D["S02000_T_1_1_7"].C - D["S02000_T_1_1_2"].C - D["S02000_T_1_1_3"].C, 0) : 0;
             // This is the mirror of line 8: the positive excess of lines 2 plus 3 over line 7,
             // rounded down with RoundDown at 2. Lines 8 and 9 can never both be nonzero.
             D["S02000_T_1_1_9"].C = Utility.RoundDown((Math.Max(D["S02000_T_1_1_2"].C + D["S02000_T_1_1_3"].C - D["S02000_T_1_1_7"].C, 0)), 2);
@@ -119,13 +119,13 @@ namespace Hand.Fendevio.Shohi26
             D["S02000_T_1_1_13"].C = 0;
             // This is only computed for codes 3 and 4 and is 0 otherwise. Line 13 is always 0
             // here, so it subtracts nothing.
-            D["S02000_T_1_1_14"].C = (D["X_SHINKOKUKBNkubunCD"].C == 3 || D["X_SHINKOKUKBNkubunCD"].C == 4) ? Utility.RoundDown(D["S02000_T_1_1_11"].C - D["S02000_T_1_1_8"].C - D["S02000_T_1_1_12"].C - D["S02000_T_1_1_13"].C, 2) : 0;
+            D["S02000_T_1_1_14"].C = (D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei_Syuusei || D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Tyuukan_Syuusei) ? Utility.RoundDown(D["S02000_T_1_1_11"].C - D["S02000_T_1_1_8"].C - D["S02000_T_1_1_12"].C - D["S02000_T_1_1_13"].C, 2) : 0;
             D["S02000_T_1_1_15"].C = D["M03000_T_2_3_11"].C + D["M03000_T_2_3_12"].C + D["M03000_T_2_3_18"].C + D["M03000_T_3_1_1"].C;
             D["S02000_T_1_1_16"].C = D["K01000_T_1_1_25"].C;
             if (D["K01000_T_1_1_27"].C == 1)
             {
                 // 簡易課税の場合
-                D["S02000_T_2_1_1"].C = (D["X_SHINKOKUKBNkubunCD"].C == 1 || D["X_SHINKOKUKBNkubunCD"].C == 3) ? D["S02000_T_1_1_8"].C : 0;
+                D["S02000_T_2_1_1"].C = (D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei || D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei_Syuusei) ? D["S02000_T_1_1_8"].C : 0;
             }
             else
             {
@@ -154,10 +154,10 @@ namespace Hand.Fendevio.Shohi26
             D["S02000_T_2_1_6"].C = Math.Max(D["S02000_T_2_1_4"].C - D["S02000_T_2_1_5"].C, 0);
             D["S02000_T_2_1_7"].C = Math.Max(D["S02000_T_2_1_5"].C - D["S02000_T_2_1_4"].C, 0);
             D["S02000_T_2_1_8"].C = 0;
-            D["S02000_T_2_1_9"].C = (D["X_SHINKOKUKBNkubunCD"].C == 3 || D["X_SHINKOKUKBNkubunCD"].C == 4) ? Utility.RoundDown(D["S02000_T_2_1_6"].C - D["S02000_T_2_1_3"].C - D["S02000_T_2_1_7"].C - D["S02000_T_2_1_8"].C, 2) : 0;
+            D["S02000_T_2_1_9"].C = (D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei_Syuusei || D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Tyuukan_Syuusei) ? Utility.RoundDown(D["S02000_T_2_1_6"].C - D["S02000_T_2_1_3"].C - D["S02000_T_2_1_7"].C - D["S02000_T_2_1_8"].C, 2) : 0;
             // For codes 1 and 2 the total is built from the individual lines. For codes 3 and 4 it
             // is the sum of the two difference lines, 14 and 9 of the second section.
-            D["S02000_T_2_1_10"].C = (D["X_SHINKOKUKBNkubunCD"].C == 1 || D["X_SHINKOKUKBNkubunCD"].C == 2) ? D["S02000_T_1_1_11"].C + D["S02000_T_2_1_6"].C - D["S02000_T_1_1_8"].C - D["S02000_T_1_1_12"].C - D["S02000_T_2_1_3"].C - D["S02000_T_2_1_7"].C
+            D["S02000_T_2_1_10"].C = (D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei || D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Tyuukan) ? D["S02000_T_1_1_11"].C + D["S02000_T_2_1_6"].C - D["S02000_T_1_1_8"].C - D["S02000_T_1_1_12"].C - D["S02000_T_2_1_3"].C - D["S02000_T_2_1_7"].C
                      : D["S02000_T_1_1_14"].C + D["S02000_T_2_1_9"].C;
 
             // The sum is rounded at 3 before negatives are cleared to 0. The display string is
@@ -395,8 +395,8 @@ namespace Hand.Fendevio.Shohi26
             // Simplified taxation gives 0. For codes 1 and 3 the value is the second source minus
             // the first. For any other code it is the same difference, but only when
             // S02000_T_2_1_2 is nonzero; otherwise it is 0.
-            D["S02000_T_5_3_1"].C = (D["K01000_T_1_1_27"].C == 1) ? 0 : (D["X_SHINKOKUKBNkubunCD"].I == 1 || D["X_SHINKOKUKBNkubunCD"].I == 3) ? D["H04000_T_1_2_12"].C * -1 + D["H04000_T_1_2_13"].C : (D["S02000_T_2_1_2"].C == 0) ? 0 : D["H04000_T_1_2_12"].C * -1 + D["H04000_T_1_2_13"].C;
-            D["S02000_T_5_3_2"].C = (D["K01000_T_1_1_27"].C == 1) ? D["S02000_T_2_1_1"].C * -1 + D["S02000_T_2_1_2"].C : (D["X_SHINKOKUKBNkubunCD"].I == 1 || D["X_SHINKOKUKBNkubunCD"].I == 3) ? D["H04000_T_1_4_10"].C * -1 + D["H04000_T_1_4_11"].C : (D["S02000_T_2_1_2"].C == 0) ? 0 : D["H04000_T_1_4_10"].C * -1 + D["H04000_T_1_4_11"].C;
+            D["S02000_T_5_3_1"].C = (D["K01000_T_1_1_27"].C == 1) ? 0 : (D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Kakutei || D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Kakutei_Syuusei) ? D["H04000_T_1_2_12"].C * -1 + D["H04000_T_1_2_13"].C : (D["S02000_T_2_1_2"].C == 0) ? 0 : D["H04000_T_1_2_12"].C * -1 + D["H04000_T_1_2_13"].C;
+            D["S02000_T_5_3_2"].C = (D["K01000_T_1_1_27"].C == 1) ? D["S02000_T_2_1_1"].C * -1 + D["S02000_T_2_1_2"].C : (D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Kakutei || D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Kakutei_Syuusei) ? D["H04000_T_1_4_10"].C * -1 + D["H04000_T_1_4_11"].C : (D["S02000_T_2_1_2"].C == 0) ? 0 : D["H04000_T_1_4_10"].C * -1 + D["H04000_T_1_4_11"].C;
 
             // For a value of 0 in S02000_T_6_1_1, the first account field group is usable and the
             // second is hidden; for 1 it is the other way round. Any other value leaves all the
