@@ -6,7 +6,7 @@ namespace Hand.Fendevio.Shohi26
 {
     public class CalculateKYOTEI : ICalculate
     {
-        #region ICalculate ƒƒ“ƒo
+        #region ICalculate メンバ
 
         public string FormName
         {
