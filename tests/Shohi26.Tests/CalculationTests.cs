@@ -24,7 +24,7 @@ namespace Shohi26.Tests
             typeof(FormMain).GetMethod("SetReturn", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form_, new object[] { d_ });
         }
 
-        /// <summary>An individual, 8 % only, using the farming worksheet (gaps/calc.md §6 example 2).</summary>
+        /// <summary>An individual, 8 % only, using the farming worksheet.</summary>
         private static DataManager Example2()
         {
             return NewReturn("K01000_T_1_1_14", 0, "K01000_T_1_1_27", 1, "K01000_T_1_1_28", 1, "K01000_T_1_1_29", 1,
@@ -80,7 +80,7 @@ namespace Shohi26.Tests
         [Fact]
         public void WorksheetRowsReachTheSalesAndPurchaseTotals()
         {
-            // gaps/calc.md §6 example 1 (rental worksheet M08000) with rows of the business worksheets M06000/M07000.
+            // The rental worksheet M08000 with rows of the business worksheets M06000/M07000.
             DataManager d = NewReturn("X_KAZEIKIKANFROMyy", 26,
                 "M08000_T_2_2_1", 1200000, "M08000_T_2_3_1", 200000, "M08000_T_2_2_2", 100000, "M08000_T_2_2_3", 50000,
                 "M08000_T_2_3_3", 50000, "M08000_T_2_2_5", 80000, "M08000_T_2_3_5", 80000, "M08000_T_2_2_6", 30000,

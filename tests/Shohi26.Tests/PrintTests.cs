@@ -126,7 +126,7 @@ namespace Shohi26.Tests
             get { return Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF"); }
         }
 
-        /// <summary>Waits for the PDF that cups-pdf writes after since_ (the newest holding mark_, as other sessions print too) and returns its pages' text (ghostscript).</summary>
+        /// <summary>Waits for the PDF that cups-pdf writes after since_ (the newest holding mark_, as other print jobs may write there too) and returns its pages' text (ghostscript).</summary>
         private static string[] WaitForPdf(DateTime since_, string mark_ = "")
         {
             DateTime limit = DateTime.Now.AddSeconds(60);
