@@ -32,7 +32,7 @@ namespace Hand.Fendevio.Shohi26 {
 
 				// 課税標準額
 				if ((D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei) || (D["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Kakutei_Syuusei)) {
-					// This reads K01000_T_1_1_34 before line 112 overwrites it, so it sees the
+					// This reads K01000_T_1_1_34 before the ratio block below overwrites it, so it sees the
 					// value from before the carry-over. If this is moved below the ratio block, it
 					// picks up the recomputed value instead. Example: flag 31 = 1, old _34 = 1500,
 					// _25 = 900 gives "1500". With flag 31 ≠ 1, _25 stays at 900.

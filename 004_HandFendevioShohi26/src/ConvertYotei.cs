@@ -20,12 +20,12 @@ namespace Hand.Fendevio.Shohi26
         public static void Execute(DataManager D)
         {
             // Steps run top to bottom against a live DataManager with no snapshot. Some steps read
-            // values before later steps overwrite them (32, 34 to 39 and 110 before 555), so
-            // blocks cannot be reordered freely.
+            // values before later steps overwrite them (the first K01000 block, and the K01000_T_1_1_34
+            // sum before the 2012 reset of T_1_1_27), so blocks cannot be reordered freely.
             try
             {
                 #region X_SHINKOKUKBNkubunCD
-                // Written unconditionally. The checks at 561 and 575 compare this same field, read
+                // Written unconditionally. The S01000/S02000 checks below compare this same field, read
                 // through C, against 27, so which S01000 and S02000 fields survive depends on this
                 // assignment running before them.
                 D["X_SHINKOKUKBNkubunCD"].I = (int)ShinkokuKubunCD.電子通報;
@@ -54,7 +54,7 @@ namespace Hand.Fendevio.Shohi26
                 #endregion
                 #region M16000
                 // Column 7 is reset for rows 1 to 11 only. Row 12 is left alone because its
-                // columns 8 and 9 feed S01000 at 568 and 569.
+                // columns 8 and 9 feed S01000_T_1_1_10 and T_2_1_5 in the 増減項目変更 region.
                 D["M16000_T_1_1_7"].SS = "0";
                 D["M16000_T_1_2_7"].SS = "0";
                 D["M16000_T_1_3_7"].SS = "0";
@@ -70,7 +70,7 @@ namespace Hand.Fendevio.Shohi26
                 #endregion
                 #region M04001
                 // M04001 and M05001 T_1_1_1 to T_1_1_3 are zeroed and kept, while T_1_1_4 of each
-                // is deleted at 747 and 904.
+                // is deleted with the M04001 and M05001 deletions in the 増減項目変更 region.
                 D["M04001_T_1_1_1"].SS = "0";
                 D["M04001_T_1_1_2"].SS = "0";
                 D["M04001_T_1_1_3"].SS = "0";
@@ -81,8 +81,8 @@ namespace Hand.Fendevio.Shohi26
                 D["M05001_T_1_1_3"].SS = "0";
                 #endregion
                 #region M06000
-                // This is the only M06000_T_2_2 field deleted this early; the others go from 1003.
-                // PreExecute also sets ADD on this field.
+                // This is the only M06000_T_2_2 field deleted this early; the others go with the
+                // M06000 deletions further down. PreExecute also sets ADD on this field.
                 D.DeleteField("M06000_T_2_2_10");
                 #endregion
                 #region H06000
@@ -92,17 +92,17 @@ namespace Hand.Fendevio.Shohi26
                 // Writes to every row of H060001 in place, and an empty table makes the loop a
                 // no-op. A row without a C24 column makes the DataRow indexer throw
                 // ArgumentException. For a DataTableCollection, an unknown table name yields null,
-                // so .Rows throws NullReferenceException. The same table is walked again at 477
-                // and 1326, and none of the three loops adds or removes rows.
+                // so .Rows throws NullReferenceException. The same table is walked again in the two
+                // H060001 regions below, and none of the three loops adds or removes rows.
                 foreach (DataRow R in D.T.Tables["H060001"].Rows)
                 {
                     R["C24"] = 0;
                 }
                 #endregion
                 #region T
-                // T02000_T_1_1_31 is zeroed and kept, unlike the other T02000 fields removed from
-                // 1387. T33000 and T34000 fields 5 and 6 are likewise kept as "0" while their
-                // neighbours are deleted from 2035.
+                // T02000_T_1_1_31 is zeroed and kept, unlike the other T02000 fields removed in the
+                // 増減項目変更 region. T33000 and T34000 fields 5 and 6 are likewise kept as "0"
+                // while their neighbours are deleted there too.
                 D["T02000_T_1_1_31"].SS = "0";
                 D.DeleteField("T07000_T_1_1_5");
                 D["T33000_T_1_1_5"].SS = "0";
@@ -127,9 +127,9 @@ namespace Hand.Fendevio.Shohi26
                 #endregion
                 #region チェック用集計項目
                 // Refreshes the X_KAZEIKIKAN fields from K01000_T_2_1_1 to T_2_1_6: FROM yy, mm
-                // and dd from 1 to 3, and TO yy, mm and dd from 4 to 6. This must stay after 34 to
-                // 39, which copy out the older values first. PartExecute computes its month count
-                // from these six fields.
+                // and dd from 1 to 3, and TO yy, mm and dd from 4 to 6. This must stay after the
+                // K01000_T_3_1 copies at the top, which copy out the older values first. PartExecute
+                // computes its month count from these six fields.
                 D["X_KAZEIKIKANFROMyy"].SS = D["K01000_T_2_1_1"].S;
                 D["X_KAZEIKIKANFROMmm"].SS = D["K01000_T_2_1_2"].S;
                 D["X_KAZEIKIKANFROMdd"].SS = D["K01000_T_2_1_3"].S;
@@ -147,7 +147,7 @@ namespace Hand.Fendevio.Shohi26
                 D["S01000_T_1_1_2"].A = FieldAttribute.APP;
                 D["S01000_T_1_1_5"].A = FieldAttribute.APP;
                 // T_1_1_13 and T_2_1_8 are the only S01000 fields given HIDDEN in this method.
-                // S02000 gets the same pair at 135 and 136, so a change to one sheet belongs in
+                // S02000 gets the same pair in its region below, so a change to one sheet belongs in
                 // both.
                 D["S01000_T_1_1_13"].A = FieldAttribute.HIDDEN;
                 D["S01000_T_2_1_8"].A = FieldAttribute.HIDDEN;
@@ -508,7 +508,7 @@ namespace Hand.Fendevio.Shohi26
                 #region H060001
                 // Row-level attributes are stored in A_-prefixed columns beside the value columns.
                 // Only A_C18 and A_C19 are set, and C18 and C19 keep their values through the
-                // clearing loop at 1326.
+                // clearing loop in the later H060001 region.
                 foreach (DataRow R in D.T.Tables["H060001"].Rows)
                 {
                     R["A_C18"] = FieldAttribute.APP;
@@ -537,8 +537,8 @@ namespace Hand.Fendevio.Shohi26
                 #endregion
                 #region KZTMP1
                 // The KZTMP1 fields set to APP here (14 to 27, 30 to 34 and 39) do not overlap
-                // those deleted at 2111 (4, 6 to 8, 10 to 13 and 36 to 38). KZTMP2 at 526 uses the
-                // same two lists.
+                // those deleted further down (4, 6 to 8, 10 to 13 and 36 to 38). The KZTMP2 region
+                // below uses the same two lists.
                 D["KZTMP1_T_1_1_39"].A = FieldAttribute.APP;
                 D["KZTMP1_T_1_1_14"].A = FieldAttribute.APP;
                 D["KZTMP1_T_1_1_15"].A = FieldAttribute.APP;
@@ -583,7 +583,7 @@ namespace Hand.Fendevio.Shohi26
                 D["KZTMP2_T_1_1_34"].A = FieldAttribute.APP;
                 #endregion
                 #region DSOUFU
-                // DSOUFU 2 to 5 are kept; 6 and 7 are deleted at 2169.
+                // DSOUFU 2 to 5 are kept; 6 and 7 are deleted at the end of Execute.
                 D["DSOUFU_T_1_1_2"].A = FieldAttribute.APP;
                 D["DSOUFU_T_1_1_3"].A = FieldAttribute.APP;
                 D["DSOUFU_T_1_1_4"].A = FieldAttribute.APP;
@@ -592,19 +592,19 @@ namespace Hand.Fendevio.Shohi26
                 #endregion
                 #region スクリプトでクリアされないため
                 // The region heading says this field is not cleared by script. It is cleared only
-                // for "2012" files, and only after 110 has used its saved value to choose between
-                // H02000 and H02200. Moving this line above 110 would send every 2012 file down
-                // the H02200 branch.
+                // for "2012" files, and only after the K01000_T_1_1_34 sum has used its saved value to
+                // choose between H02000 and H02200. Moving this line above that sum would send every
+                // 2012 file down the H02200 branch.
                 if (D.FileEdition == "2012") D["K01000_T_1_1_27"].SS = "0";
 
                 #endregion
                 #region 増減項目変更
-                // S01000_T_1_1_2 and T_1_1_6 are deleted in every case, whatever the code at 22
+                // S01000_T_1_1_2 and T_1_1_6 are deleted in every case, whatever X_SHINKOKUKBNkubunCD
                 // holds.
                 D.DeleteField("S01000_T_1_1_2");
                 D.DeleteField("S01000_T_1_1_6");
-                // Reads the field set at 22. When it equals 27, S01000_T_1_1_10 and S01000_T_2_1_5
-                // are kept and filled from M16000 row 12; otherwise both are deleted.
+                // Reads the field set at the top of Execute. When it equals 27, S01000_T_1_1_10 and
+                // S01000_T_2_1_5 are kept and filled from M16000 row 12; otherwise both are deleted.
                 if (D["X_SHINKOKUKBNkubunCD"].C != (int)ShinkokuKubunCD.電子通報)
                 {
                     D.DeleteField("S01000_T_1_1_10");
@@ -613,8 +613,8 @@ namespace Hand.Fendevio.Shohi26
                 else
                 {
                     // Copies M16000 row 12, columns 8 and 9. Row 12 still holds its saved values
-                    // because the reset at 45 stops at row 11, and its columns 8 and 9 are not
-                    // among the attributes set at 164 to 185.
+                    // because the M16000 reset near the top stops at row 11, and its columns 8 and 9
+                    // are not among the attributes set in the second M16000 region.
                     D["S01000_T_1_1_10"].SS = Convert.ToString(D["M16000_T_1_12_8"].C);
                     D["S01000_T_2_1_5"].SS = Convert.ToString(D["M16000_T_1_12_9"].C);
                 }
@@ -1056,7 +1056,7 @@ namespace Hand.Fendevio.Shohi26
                 D.DeleteField("M05001_T_6_9_5");
                 D.DeleteField("M05001_T_7_1_3");
                 // M06000_T_2_3_9, 10, 14 and 16 are not deleted here, and PreExecute hides exactly
-                // those. M06000_T_2_2_10 was already deleted at 69.
+                // those. M06000_T_2_2_10 was already deleted in the M06000 region near the top.
                 D.DeleteField("M06000_T_2_2_1");
                 D.DeleteField("M06000_T_2_3_1");
                 D.DeleteField("M06000_T_2_2_3");
@@ -1339,8 +1339,8 @@ namespace Hand.Fendevio.Shohi26
                 D.DeleteField("M10001_T_2_3_22");
                 D.DeleteField("M10001_T_2_5_25");
                 D.DeleteField("M10001_T_2_6_25");
-                // Same pattern as 1222: T_2_2_33 takes the value of T_2_2_34. T_2_2_35 is deleted
-                // on the next line, not copied.
+                // Same pattern as the T_2_2_6 copy above: T_2_2_33 takes the value of T_2_2_34.
+                // T_2_2_35 is deleted on the next line, not copied.
                 D["M10001_T_2_2_33"].C = D["M10001_T_2_2_34"].C;
                 D.DeleteField("M10001_T_2_2_35");
                 D.DeleteField("M11000_T_2_1_10");
@@ -1390,8 +1390,8 @@ namespace Hand.Fendevio.Shohi26
                 #region H060001
                 // Blanks most value columns of every H060001 row but keeps the rows themselves, so
                 // the row count is unchanged. Text columns get string.Empty and numeric ones get
-                // 0. C6, C18, C19, C20, C23, C27, C30 and C32 are not touched, and C24 was already
-                // set to 0 at 77. C18 and C19 are the columns whose A_ attributes were set at 477.
+                // 0. C6, C18, C19, C20, C23, C27, C30 and C32 are not touched, and C24 was already set to 0
+                // in the H06000 region. The first H060001 region set the A_ attributes of C18 and C19.
                 foreach (DataRow R in D.T.Tables["H060001"].Rows)
                 {
                     R["C1"] = string.Empty;
@@ -2261,9 +2261,9 @@ namespace Hand.Fendevio.Shohi26
             try
             {
                 #region 赤色の配色が白になってしまっている箇所
-                // Every field in this region is removed by Execute. M06000_T_2_2_10 goes at 69,
-                // the other M06000_T_2_2 fields from 1003, the M08000_T_2_2 fields from 1114 and
-                // the M10000_T_2_2 fields from 1163. These ADD attributes therefore matter only
+                // Every field in this region is removed by Execute. M06000_T_2_2_10 goes in its M06000
+                // region, the other M06000_T_2_2, M08000_T_2_2 and M10000_T_2_2 fields with the
+                // deletions in its 増減項目変更 region. These ADD attributes therefore matter only
                 // while the fields still exist, that is, if PreExecute is called before Execute on
                 // the same DataManager. The region heading refers to fields that show white where
                 // red was meant.
@@ -2337,8 +2337,8 @@ namespace Hand.Fendevio.Shohi26
                 // The row-3 entries here are exactly the row-3 fields that Execute keeps:
                 // M06000_T_2_3_9, 10, 14 and 16; M10000_T_2_3_11, 12, 15 and 18; and
                 // M08000_T_2_3_6, 7 and 8. Their neighbours in the same rows are deleted there.
-                // M10000_T_2_4_5 is deleted by Execute at 1170 and does not appear here. Any field
-                // added to this list should be checked against the deletions in Execute. The
+                // M10000_T_2_4_5 is deleted in Execute's M10000 list and does not appear here. Any
+                // field added to this list should be checked against the deletions in Execute. The
                 // region heading refers to fields that show white where grey was meant.
                 D["M06000_T_2_4_1"].A = FieldAttribute.HIDDEN;
                 D["M06000_T_2_4_2"].A = FieldAttribute.HIDDEN;
@@ -2442,9 +2442,9 @@ namespace Hand.Fendevio.Shohi26
             try
             {
                 // This variable holds a count of months, not days. It is built from the six
-                // X_KAZEIKIKAN fields, which Execute refreshes from K01000_T_2_1_1 to T_2_1_6 at
-                // 104, so calling PartExecute before Execute reads the values as loaded. This
-                // first step counts whole months between the two year/month pairs and ignores
+                // X_KAZEIKIKAN fields, which Execute refreshes from K01000_T_2_1_1 to T_2_1_6 in
+                // its チェック用集計項目 region, so calling PartExecute before Execute reads the values
+                // as loaded. This first step counts whole months between the two year/month pairs and ignores
                 // days. For example, FROM 2014/04/10 and TO 2015/03/09 give (2015 - 2014) * 12 +
                 // (3 - 4) = 11.
                 decimal MonthCount = (D["X_KAZEIKIKANTOyy"].C - D["X_KAZEIKIKANFROMyy"].C) * 12.0M + (D["X_KAZEIKIKANTOmm"].C - D["X_KAZEIKIKANFROMmm"].C);
@@ -2461,12 +2461,12 @@ namespace Hand.Fendevio.Shohi26
                 MonthCount = MonthCount > 12 ? 12 : MonthCount;
                 // A TO day that reads as 0 forces the month count to 0, whatever the years and
                 // months hold. Only the TO day is tested, so a FROM day of 0 still produces a
-                // count. K01000_T_1_1_35 is the divisor used at 2367, and it is written before the
+                // count. K01000_T_1_1_35 is the divisor in the amount test, and it is written before the
                 // "要"/"非" decision below.
                 D["K01000_T_1_1_35"].C = (D["X_KAZEIKIKANTOdd"].C == 0) ? 0 : MonthCount;
 
                 // When K01000_T_1_1_31 is 0, the result is "非" without looking at any amount.
-                // PreExecute sets this field to "1" at 2336.
+                // PreExecute sets this field to "1" as its last step.
                 if (D["K01000_T_1_1_31"].I == 0)
                 {
                     D["K01000_T_1_1_36"].S = "非";
@@ -2496,7 +2496,7 @@ namespace Hand.Fendevio.Shohi26
             catch
             {
                 // Rethrows with the original stack. K01000_T_1_1_35 is written before
-                // K01000_T_1_1_36, so a failure at 2366 or 2367 leaves a new month count next to
+                // K01000_T_1_1_36, so a failure in the else branch leaves a new month count next to
                 // the old "要" or "非" value.
                 throw;
             }
